@@ -741,6 +741,48 @@ namespace DaldaZa
                 e.Cancel = hitInfo.InColumnPanel || hitInfo.InGroupPanel;
             }
         }
+
+        /// <summary>
+        /// A right click on the grid or on the log shows the tools popup menu, unless the click is
+        /// on the grid's column header or group panel.
+        /// </summary>
+        private void gridControlEmailList_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                DevExpress.XtraBars.QueryShowPopupMenuEventArgs query = new DevExpress.XtraBars.QueryShowPopupMenuEventArgs(popupMenu1, gridControlEmailList, Control.MousePosition);
+                barManager1_QueryShowPopupMenu(barManager1, query);
+                if (!query.Cancel)
+                {
+                    popupMenu1.ShowPopup(Control.MousePosition);
+                }
+            }
+        }
+
+        private void gridViewEmailList_MouseDown(object sender, MouseEventArgs e)
+        {
+            // The popup is shown by the grid control's MouseDown.
+        }
+
+        private void imageListBoxControlLog_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                popupMenu1.ShowPopup(Control.MousePosition);
+            }
+        }
+
+        /// <summary>
+        /// The list tools are offered only while the list has rows.
+        /// </summary>
+        private void popupMenu1_BeforePopup(object sender, CancelEventArgs e)
+        {
+            bool hasRows = gridViewEmailList.RowCount > 0;
+            iToolsSelectDuplicates.Enabled = hasRows;
+            iToolsDuplicatedForSelected.Enabled = hasRows;
+            iToolsInverseSelection.Enabled = hasRows;
+            iToolsDeleteSelected.Enabled = hasRows;
+        }
         /// <summary>
         /// Applies Select All to whichever control has focus, checked in this order.
         /// </summary>
@@ -855,6 +897,13 @@ namespace DaldaZa
             show = !show;
             ShowColumnSelector();
         }
+
+        /// <summary>
+        /// The item is shown only while the menus are customised; it has no action.
+        /// </summary>
+        private void barLargeButtonItem6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+        }
         void ShowColumnSelector()
         {
             ShowColumnSelector(true);
@@ -917,6 +966,16 @@ namespace DaldaZa
         private void iFilePrintPreview_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             PrintAndPreview();
+        }
+
+        /// <summary>
+        /// Like Print, for the selected rows only.
+        /// </summary>
+        private void iFilePrintSelectedRows_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            gridViewEmailList.OptionsPrint.PrintSelectedRowsOnly = true;
+            PrintAndPreview();
+            gridViewEmailList.OptionsPrint.PrintSelectedRowsOnly = false;
         }
 
         private void iFilePrintSetup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

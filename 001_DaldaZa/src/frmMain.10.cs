@@ -13,11 +13,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraPrinting;
-using LumenWorks.Framework.IO.Csv;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using DrasaFen;
-using QUARITIXAutoUpdaterv2;
 using DaldaZa.Properties;
 using Newtonsoft.Json;
 using SqlServerCe = System.Data.SqlServerCe;
@@ -400,7 +398,7 @@ namespace DaldaZa
         {
             string Version = "000000";
 
-            Version = ReadLicenseFile();
+            Version = ReadLicenseFile(true);
             if (!string.IsNullOrEmpty(Version))
             {
                 DrasaFen.LicenseCheck licCheck = new DrasaFen.LicenseCheck(ComputerID, FullFilePathBackUpLicense, MyEncryptedFileName, Version, mySetting, checkSerialNumber, serialNumbers); 
@@ -591,7 +589,7 @@ namespace DaldaZa
         /// <summary>
         /// Editions 0, 2 and 4 only get the demo message, and nothing is saved.
         /// </summary>
-        private void SaveEmailAddresses(EnumSavingFormats format, EnumSavingOption options, bool onlyEmails)
+        private void SaveEmailAddresses(EnumSavingFormats format, EnumSavingOption options, bool onlyEmails = false)
         {
             if (APP_CURRENT_EDITION == 0 || APP_CURRENT_EDITION == 2 || APP_CURRENT_EDITION == 4)
             {

@@ -1,11 +1,6 @@
 using CefSharp;
-using LumenWorks.Framework.IO.Csv;
-using QUARITIX.AddIn;
-using QUARITIX.Utils;
 using DrasaFen;
-using DaldaZa.DB;
 using DaldaZa.Properties;
-using DaldaZa.TLD;
 using DaldaZa.Utils;
 using System;
 using System.Drawing;
@@ -242,6 +237,18 @@ namespace DaldaZa
         {
             iSearchSettings_ItemClick(null, null);
 
+        }
+
+        /// <summary>
+        /// Keeps the location box as the default location that start-up and LoadProfile restore.
+        /// </summary>
+        private void linkLabelDefaultLocation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (mySetting != null)
+            {
+                mySetting.DefaulLocation = txtLocation.Text;
+                SaveSettings();
+            }
         }
 
         private void checkEditUSeQUARITIXProxyServers_CheckedChanged(object sender, EventArgs e)

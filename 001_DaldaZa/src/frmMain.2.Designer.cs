@@ -7,17 +7,14 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;
 using System.Linq;
 using System.Text;
-using LumenWorks.Framework.IO.Csv;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using System.Data.SqlServerCe;
-using DevExpress.XtraEditors.QUARITIXColorPallette;
 
 
 namespace DaldaZa
 {
     // Métodos y funcions para el Form
-    [DesignerGenerated()]
     public partial class frmMain : DevExpress.XtraEditors.XtraForm
     {
         private string WriteDelimitedExportLine(string separator, int row, string quote)
@@ -211,7 +208,7 @@ namespace DaldaZa
         {
             if (APP_CURRENT_EDITION == EnumEditions.CED_EDITION || APP_CURRENT_EDITION == EnumEditions.CED_EDITION_UPGRADE_SAL || APP_CURRENT_EDITION == EnumEditions.CED_EDITION_UPGRADE_SAL_CAMARA_COMERCIO)
             {
-                ShowDemoMessage();
+                ShowDemoMessage(true);
             }
             else
             {

@@ -22,10 +22,8 @@ using SplashScreen;
 using DevExpress.Utils;
 using System.Collections;
 using System.Web;
-using QUARITIXAutoUpdaterv2;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using LumenWorks.Framework.IO;
 using System.Windows;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
@@ -214,6 +212,45 @@ namespace DaldaZa
                 {
                     textWriter.Close();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Replaces the user's copy of the extraction script with the one beside the executable when
+        /// that one is newer. The online script server can't be reached, so only the local copy is
+        /// checked (fromLocalCopy).
+        /// </summary>
+        private void CheckForScripsUpdates(bool showMessage, bool fromLocalCopy)
+        {
+            if (!fromLocalCopy)
+            {
+                return;
+            }
+            string fullFilePathScript = Application.UserAppDataPath + Properties.Settings.Default.AppScriptFileName;
+            string fullLocalFilePathS = Application.StartupPath + Properties.Settings.Default.AppScriptFileNameLocal;
+            bool updated = false;
+            try
+            {
+                if (File.Exists(fullLocalFilePathS) && (!File.Exists(fullFilePathScript) ||
+                    File.GetLastWriteTimeUtc(fullLocalFilePathS) > File.GetLastWriteTimeUtc(fullFilePathScript)))
+                {
+                    File.Copy(fullLocalFilePathS, fullFilePathScript, true);
+                    updated = true;
+                    LoadScripts();
+                }
+            }
+            catch (Exception ex)
+            {
+                if (showMessage)
+                {
+                    ShowMessage(ex.Message, Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
+            if (showMessage)
+            {
+                WriteLogLine(Resources.UpdateScripMSG);
+                ShowMessage(updated ? Resources.Success : Resources.Ready, base.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion
@@ -562,6 +599,44 @@ namespace DaldaZa
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the contact list layout.
+        /// </summary>
+        private void SaveContactListLayout(string layoutFileName)
+        {
+            try
+            {
+                this.gridViewEmailList.SaveLayoutToXml(layoutFileName);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void iToolsLoadLayout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.Filter = "XML (*.xml)|*.xml";
+                if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.gridViewEmailList.RestoreLayoutFromXml(openFileDialog.FileName);
+                }
+            }
+        }
+
+        private void iToolSaveLayout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.Filter = "XML (*.xml)|*.xml";
+                if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.SaveContactListLayout(saveFileDialog.FileName);
                 }
             }
         }

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.VisualBasic;
 namespace DaldaZa
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
 	public partial class frmMain : XtraForm
 	{
         private void iToolsClearEmailList_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -344,6 +343,22 @@ namespace DaldaZa
             catch (Exception)
             {
             }
+        }
+
+        private void iHelpSupportedWebSite_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            try
+            {
+                Process.Start(DaldaZa.Properties.Resources.ApplicatioNWebSiteURL);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void iHelpUpdateScript_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.CheckForScripsUpdates(true, true);
         }
 
         private void iHelpRegister_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

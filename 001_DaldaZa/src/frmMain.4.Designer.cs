@@ -632,6 +632,22 @@ namespace DaldaZa
             ((RepositoryItemButtonEdit) this.cbSearchCategoryList.Properties).Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Up), new EditorButton(ButtonPredefines.Down) });
         }
 
+        /// <summary>
+        /// The Up and Down buttons step through the category list.
+        /// </summary>
+        private void cbSearchCategoryList_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            int index = this.cbSearchCategoryList.SelectedIndex;
+            if (e.Button.Kind == ButtonPredefines.Up && index > 0)
+            {
+                this.cbSearchCategoryList.SelectedIndex = index - 1;
+            }
+            else if (e.Button.Kind == ButtonPredefines.Down && index < this.cbSearchCategoryList.Properties.Items.Count - 1)
+            {
+                this.cbSearchCategoryList.SelectedIndex = index + 1;
+            }
+        }
+
         private void iHelpAddInManager_ItemClick(object sender, ItemClickEventArgs e)
         {
             Application.DoEvents();

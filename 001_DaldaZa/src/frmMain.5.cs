@@ -6,7 +6,6 @@ using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using QUARITIX.HttpLibrary;
-using LumenWorks.Framework.IO.Csv;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web.Services;

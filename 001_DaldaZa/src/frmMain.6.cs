@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using CefSharp.WinForms.Example.Minimal;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using LumenWorks.Framework.IO.Csv;
 using QUARITIX.HttpLibrary;
 using DrasaFen;
 using DaldaZa.Utils;

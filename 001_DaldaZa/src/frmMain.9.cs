@@ -805,6 +805,42 @@ namespace DaldaZa
             return mail;
         }
 
+        /// <summary>
+        /// Returns the first e-mail address on the business's web site that no ignore phrase
+        /// excludes, or an empty string.
+        /// </summary>
+        private string getEmailFromWeb(string website, string company, string tel, string address1, CookieContainer cookies, string useragent, QUARITIX.HttpLibrary.Proxy proxy, int timeOut, string searchEngineUrl)
+        {
+            if (string.IsNullOrEmpty(website) || CancelJob)
+            {
+                return "";
+            }
+            if (!website.StartsWith("http", StringComparison.OrdinalIgnoreCase))
+            {
+                website = "http://" + website;
+            }
+            string webSource = QUARITIX.HttpLibrary.HttpClient.Get(website, proxy, cookies, null, useragent, timeOut);
+            if (string.IsNullOrEmpty(webSource) || webSource.StartsWith("ERROR:"))
+            {
+                return "";
+            }
+            string email = exractmails(ref webSource).ToLower().Trim();
+            return IgnoreEmailThatContain(email) ? "" : email;
+        }
+
+        /// <summary>
+        /// Returns the given group of the first match of re in input, or an empty string when
+        /// input is null or does not match.
+        /// </summary>
+        private string GetContactItem(Regex re, ref string input, int group, bool firstMatch)
+        {
+            if (input == null)
+            {
+                return "";
+            }
+            return re.Match(input).Groups[group].Value;
+        }
+
         void EnableFormItems()
         {
             radioGroupOverWriteFoundGroups.Enabled = true;

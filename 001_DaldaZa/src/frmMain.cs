@@ -7,7 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using LumenWorks.Framework.IO.Csv;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using System.IO;
@@ -17,15 +16,10 @@ using System.Threading;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data.SqlServerCe;
-using MsgBoxEx;
 using QUARITIX.HttpLibrary;
-using QUARITIX.HttpHeaders;
-using QUARITIXProxyServerReceiver;
-using QUARITIXProxyServerReceiver.QUARITIXProxyServerService;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.Alerter;
 using DaldaZa.QUARITIXProxyServerService;
-using QUARITIXProxyServerReceiver.QUARITIXProxyServerReceiverService;
 using DrasaFen;
 
 
