@@ -21,7 +21,7 @@ namespace DaldaZa
             // Each half is filled independently, so a result with lat but no lng comes back as,
             // for example, {"48.85","0"}.
             string[] result = { "0", "0" };
-            string url = "http://maps.googleapis.com/maps/api/geocode/xml?address=" + adress + "&sensor=false";
+            string url = DaldaZa.Properties.Settings.Default.GoogleMapsApiBaseUrl + "/maps/api/geocode/xml?address=" + adress + "&sensor=false";
 
             System.Net.WebResponse webResponse = null;
             try

@@ -197,7 +197,7 @@ namespace DaldaZa
                 {
                     regionCode = searchLanguage.ToLower(); ;
                 }
-                string BingMapsURL = string.Format("http://www.bing.com/maps/default.aspx?wlsso=0&setmkt={0}-{1}&setlang={2}",searchLanguage,regionCode,searchLanguage);
+                string BingMapsURL = string.Format(DaldaZa.Properties.Settings.Default.BingMapsBaseUrl + "/maps/default.aspx?wlsso=0&setmkt={0}-{1}&setlang={2}",searchLanguage,regionCode,searchLanguage);
 
                 // The end page is typed 1-based and stored 0-based, so 5 becomes 4. When the box
                 // is checked but TryParse fails, endpage becomes 0 and then -1. When the box is
@@ -561,7 +561,7 @@ namespace DaldaZa
                 }
 
                 // {0} takes the address query.
-                string GoogleMapsAPIURL = "https://maps.googleapis.com/maps/api/geocode/json?address={0}&sensor=false";
+                string GoogleMapsAPIURL = DaldaZa.Properties.Settings.Default.GoogleMapsApiBaseUrl + "/maps/api/geocode/json?address={0}&sensor=false";
 
                 string regionCode = "us";
                 if (searchLanguage == "en")
@@ -576,7 +576,7 @@ namespace DaldaZa
                 {
                     regionCode = searchLanguage.ToLower(); ;
                 }
-                string BingMapsURL = string.Format("http://www.bing.com/maps/default.aspx?wlsso=0&setmkt={0}-{1}&setlang={2}", searchLanguage, regionCode, searchLanguage);
+                string BingMapsURL = string.Format(DaldaZa.Properties.Settings.Default.BingMapsBaseUrl + "/maps/default.aspx?wlsso=0&setmkt={0}-{1}&setlang={2}", searchLanguage, regionCode, searchLanguage);
 
                 int endpage = 0;
                 if (checkEditUseEndPage.Checked)

@@ -107,7 +107,7 @@ namespace DaldaZa
 
                         var radius = spinEditRadius.Text;
                         //search for the place
-                        apiContent = QUARITIX.HttpLibrary.HttpClient.Get(string.Format("https://maps.googleapis.com/maps/api/place/radarsearch/json?location={0},{1}&radius={4}&keyword={2}&key={3}", latitude, longitude, searchKeyword + "+" + SearchLocation, key, radius), proxy, cookies, null, useragent, timeOut);
+                        apiContent = QUARITIX.HttpLibrary.HttpClient.Get(string.Format(DaldaZa.Properties.Settings.Default.GoogleMapsApiBaseUrl + "/maps/api/place/radarsearch/json?location={0},{1}&radius={4}&keyword={2}&key={3}", latitude, longitude, searchKeyword + "+" + SearchLocation, key, radius), proxy, cookies, null, useragent, timeOut);
 
                     }
                     else
@@ -141,7 +141,7 @@ namespace DaldaZa
             {
                 int totalPlaceGatheredOnCurrentKeyword = 0;
                 var searchLanguage = GetSearchLanguageForGoogleMapsAPI();
-                var apiDetailUrl = "https://maps.googleapis.com/maps/api/place/details/json?placeid={0}&language=" + searchLanguage + "&key=" + key + "";
+                var apiDetailUrl = DaldaZa.Properties.Settings.Default.GoogleMapsApiBaseUrl + "/maps/api/place/details/json?placeid={0}&language=" + searchLanguage + "&key=" + key + "";
                 var deserializedProduct = Newtonsoft.Json.JsonConvert.DeserializeObject<API.GooglePlacesResponse>(apiContent);
                 // A null search response returns false without a log line. The finally block still
                 // decrements the counter.

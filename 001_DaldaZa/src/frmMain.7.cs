@@ -221,7 +221,7 @@ namespace DaldaZa
                                 {
                                     string listingId = this.GetContactItem(listingIdRegex, ref resultHtml, 1, true).Replace("'", "").Replace("&amp;", "&").Trim();
                                     string detailsHtml = null;
-                                    detailsHtml = string.Format("http://www.bing.com/local/details.aspx?lid={0}", listingId);
+                                    detailsHtml = string.Format(DaldaZa.Properties.Settings.Default.BingMapsBaseUrl + "/local/details.aspx?lid={0}", listingId);
                                     detailsHtml = this.GetHTMLCode(detailsHtml, cookies, useragent, timeOut, null);
                                     e.Address2 = this.GetContactItem(addressRegex, ref detailsHtml, 1, true).Replace("'", "").Replace("&amp;", "&").Trim();
                                 }

@@ -64,7 +64,7 @@ namespace DaldaZa
                 xdoc.XmlResolver = null;
                 // Load fetches the URL itself, so the cookies, user agent, timeout and encoding
                 // parameters play no part in this request.
-                xdoc.Load(string.Format("http://maps.googleapis.com/maps/api/geocode/xml?address={0}{1}&sensor=false", Address1, City));
+                xdoc.Load(string.Format(DaldaZa.Properties.Settings.Default.GoogleMapsApiBaseUrl + "/maps/api/geocode/xml?address={0}{1}&sensor=false", Address1, City));
 
                 // SelectSingleNode takes the first result only. If a node is missing, InnerText
                 // throws NullReferenceException, the catch swallows it, and Latitude/Longitude
