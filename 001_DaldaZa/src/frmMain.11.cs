@@ -93,7 +93,7 @@ namespace DaldaZa
                             expDone = false;
                             break;
                         case 2:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 dataSetEmailList.WriteXml(SaveFileDialog1.FileName, XmlWriteMode.IgnoreSchema);
                                 expDone = true;
@@ -103,7 +103,7 @@ namespace DaldaZa
                             }
                             break;
                         case 3:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 var exportHtmlOptions = new DevExpress.XtraPrinting.HtmlExportOptions(
                                                          "UTF-8", SaveFileDialog1.FileName);
@@ -115,7 +115,7 @@ namespace DaldaZa
                             }
                             break;
                         case 4:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 gridViewEmailList.ExportToPdf(SaveFileDialog1.FileName);
                                 expDone = true;
@@ -125,7 +125,7 @@ namespace DaldaZa
                             }
                             break;
                         case 5:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 gridViewEmailList.ExportToRtf(SaveFileDialog1.FileName);
                                 expDone = true;
@@ -136,7 +136,7 @@ namespace DaldaZa
                             break;
 
                         case 6:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 var exportXlsOption = new DevExpress.XtraPrinting.XlsExportOptions();
                                 exportXlsOption.SheetName = Properties.Resources.ContactListBuildList;
@@ -148,7 +148,7 @@ namespace DaldaZa
                             }
                             break;
                         case 7:
-                            if (options == EnumSavingOption.AllAddress)
+                            if (options == EnumSavingOption.AllAddresses)
                             {
                                 var exportXlsxOption = new DevExpress.XtraPrinting.XlsxExportOptions();
                                 exportXlsxOption.SheetName = Properties.Resources.ContactListBuildList;
@@ -280,7 +280,7 @@ namespace DaldaZa
 
 
                 iStatusProgressBar.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
-                if (savingOption == EnumSavingOption.AllAddress)
+                if (savingOption == EnumSavingOption.AllAddresses)
                 {
                     for (var x = 0; x < gridViewEmailList.RowCount; x++)
                     {
