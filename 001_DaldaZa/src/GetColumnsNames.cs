@@ -114,11 +114,9 @@ namespace DaldaZa
                         break;
                     }
 
-                // The returned field name is "BusinessOurs", spelled exactly as written, so any
-                // lookup by this name must use the same spelling.
                 case 18: //Businessourstagname
                     {
-                        tagName = "BusinessOurs";
+                        tagName = "BusinessHours";
                         break;
                     }
 
