@@ -1,7 +1,6 @@
 // Stand-in for DevExpress WinForms (not served by any registry here): see README.md.
 using System;
 using System.ComponentModel;
-using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -47,8 +46,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A number editor. EditValue is the typed number while the user types (so a value above MaxValue is seen
-    /// before the box corrects it) and the control's Value otherwise.
+    /// A number editor. Properties.MaxValue is not the box's Maximum: a typed number above it stays in EditValue
+    /// (so EditValueChanged sees it) until the box is left; the spin button stops at it. A MaxValue of 0 sets no limit.
     /// </summary>
     public class SpinEdit : NumericUpDown
     {
@@ -56,6 +55,7 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit()
         {
+            Maximum = decimal.MaxValue;
             properties = new RepositoryItemSpinEdit(this);
         }
 
@@ -67,19 +67,8 @@ namespace DevExpress.XtraEditors
         [Browsable(false)]
         public object EditValue
         {
-            get
-            {
-                decimal typed;
-                if (UserEdit && decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
-                {
-                    return typed;
-                }
-                return Value;
-            }
-            set
-            {
-                Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToDecimal(value)));
-            }
+            get { return Value; }
+            set { Value = Math.Max(Minimum, Math.Min(Limit, Convert.ToDecimal(value))); }
         }
 
         public event EventHandler EditValueChanged;
@@ -89,23 +78,29 @@ namespace DevExpress.XtraEditors
             Select(0, Text.Length);
         }
 
-        protected override void OnValueChanged(EventArgs e)
+        private decimal Limit
         {
-            base.OnValueChanged(e);
-            RaiseEditValueChanged(e);
+            get { return properties.MaxValue == 0 ? Maximum : properties.MaxValue; }
         }
 
-        protected override void OnTextChanged(EventArgs e)
+        public override void UpButton()
         {
-            base.OnTextChanged(e);
-            if (UserEdit)
+            if (Value < Limit)
             {
-                RaiseEditValueChanged(e);
+                base.UpButton();
+                EditValue = Value;
             }
         }
 
-        private void RaiseEditValueChanged(EventArgs e)
+        protected override void OnValidating(CancelEventArgs e)
         {
+            base.OnValidating(e);
+            EditValue = Value;
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
             if (EditValueChanged != null)
             {
                 EditValueChanged(this, e);

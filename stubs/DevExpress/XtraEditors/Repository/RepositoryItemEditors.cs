@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    /// <summary>Settings of a SpinEdit: MinValue and MaxValue bound the control's value.</summary>
+    /// <summary>Settings of a SpinEdit: MinValue is the control's Minimum; the control keeps its value up to MaxValue.</summary>
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private readonly NumericUpDown owner;
@@ -28,11 +28,7 @@ namespace DevExpress.XtraEditors.Repository
             set { owner.Minimum = value; }
         }
 
-        public decimal MaxValue
-        {
-            get { return owner.Maximum; }
-            set { owner.Maximum = value; }
-        }
+        public decimal MaxValue { get; set; }
     }
 
     /// <summary>Settings of a CheckEdit: Caption is the check box's text.</summary>
