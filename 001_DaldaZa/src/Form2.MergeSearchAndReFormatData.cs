@@ -743,19 +743,14 @@ namespace DaldaZa
         }
 
         /// <summary>
-        /// A right click on the grid or on the log shows the tools popup menu, unless the click is
-        /// on the grid's column header or group panel.
+        /// A right click on the grid or on the log shows the tools popup menu; the bar manager's
+        /// QueryShowPopupMenu keeps it off the grid's column header and group panel.
         /// </summary>
         private void gridControlEmailList_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
-                DevExpress.XtraBars.QueryShowPopupMenuEventArgs query = new DevExpress.XtraBars.QueryShowPopupMenuEventArgs(popupMenu1, gridControlEmailList, Control.MousePosition);
-                barManager1_QueryShowPopupMenu(barManager1, query);
-                if (!query.Cancel)
-                {
-                    popupMenu1.ShowPopup(Control.MousePosition);
-                }
+                popupMenu1.ShowPopup(Control.MousePosition);
             }
         }
 
