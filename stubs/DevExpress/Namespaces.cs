@@ -12,5 +12,3 @@ namespace DevExpress.XtraPrinting.Implementation { internal static class Namespa
 namespace DevExpress.XtraPrinting.Native { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraSplashScreen { internal static class NamespaceMarker { } }
 // Filled by the grid and editor stand-ins; until then they hold a marker.
-namespace DevExpress.XtraGrid { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.Grid { internal static class NamespaceMarker { } }
