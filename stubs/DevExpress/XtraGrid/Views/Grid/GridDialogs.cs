@@ -43,6 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             clear.Click += delegate { Filter = ""; };
             AcceptButton = ok;
             Controls.AddRange(new Control[] { columnBox, operatorBox, valueBox });
+            ActiveControl = valueBox;
         }
 
         /// <summary>The filter expression for IBindingListView.Filter; "" for none.</summary>
