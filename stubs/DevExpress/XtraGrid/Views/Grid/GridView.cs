@@ -31,6 +31,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsSelection = new GridOptionsSelection(this);
             OptionsFilter = new GridOptionsFilter();
             OptionsView = new GridOptionsView();
+            OptionsPrint = new GridOptionsPrint();
         }
 
         public event KeyEventHandler KeyDown;
@@ -44,6 +45,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsFilter OptionsFilter { get; private set; }
 
         public GridOptionsView OptionsView { get; private set; }
+
+        public GridOptionsPrint OptionsPrint { get; private set; }
 
         /// <summary>Where the column chooser opens.</summary>
         public Rectangle CustomizationFormBounds { get; set; }
@@ -344,6 +347,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             int count = RowCount;
             for (int row = 0; row < count; row++)
             {
+                if (OptionsPrint.PrintSelectedRowsOnly && !gridControl.Rows[row].Selected)
+                {
+                    continue;
+                }
                 string[] cells = new string[shown.Count];
                 for (int i = 0; i < shown.Count; i++)
                 {
@@ -524,5 +531,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; }
 
         public bool RowAutoHeight { get; set; }
+    }
+
+    /// <summary>Print options; PrintSelectedRowsOnly prints and exports the selected rows alone.</summary>
+    public class GridOptionsPrint
+    {
+        public bool PrintSelectedRowsOnly { get; set; }
     }
 }
