@@ -21,6 +21,13 @@ namespace DevExpress.XtraEditors
             get { return properties; }
         }
 
+        /// <summary>The edited text.</summary>
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
+
         public event ButtonPressedEventHandler ButtonClick;
 
         protected override void OnDropDown(EventArgs e)

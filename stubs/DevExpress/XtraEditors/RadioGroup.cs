@@ -6,12 +6,16 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>One radio button per item of Properties.Items; SelectedIndex is the checked one (-1 for none).</summary>
+    /// <summary>
+    /// One radio button per item of Properties.Items; SelectedIndex is the checked one (-1 for none), EditValue the
+    /// checked item's Value (a value set before the items exist is applied when they are added).
+    /// </summary>
     public class RadioGroup : Panel
     {
         private readonly RepositoryItemRadioGroup properties = new RepositoryItemRadioGroup();
         private readonly List<RadioButton> buttons = new List<RadioButton>();
         private int selectedIndex = -1;
+        private object editValue;
 
         public RadioGroup()
         {
@@ -37,12 +41,38 @@ namespace DevExpress.XtraEditors
                     return;
                 }
                 selectedIndex = value;
+                if (value >= 0)
+                {
+                    editValue = properties.Items[value].Value;
+                }
                 for (int i = 0; i < buttons.Count; i++)
                 {
                     buttons[i].Checked = i == value;
                 }
                 OnSelectedIndexChanged(EventArgs.Empty);
             }
+        }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                SelectedIndex = IndexOfValue(value);
+            }
+        }
+
+        private int IndexOfValue(object value)
+        {
+            for (int i = 0; i < properties.Items.Count; i++)
+            {
+                if (Equals(properties.Items[i].Value, value))
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
         public event EventHandler SelectedIndexChanged;
@@ -95,6 +125,7 @@ namespace DevExpress.XtraEditors
                 Controls.Add(button);
             }
             selectedIndex = -1;
+            SelectedIndex = IndexOfValue(editValue);
             PerformLayout();
         }
 
