@@ -1,0 +1,84 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DaldaZa.Tests
+{
+    /// <summary>
+    /// Runs the tests' window work on one UI thread with a message loop, and opens the main window the way
+    /// Program.Main does (splash, then the Google demo edition).
+    /// </summary>
+    public static class MainWindow
+    {
+        private static readonly Control invoker;
+
+        static MainWindow()
+        {
+            var ready = new ManualResetEvent(false);
+            Control created = null;
+            var thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            invoker = created;
+        }
+
+        /// <summary>Runs the action on the UI thread and waits for it.</summary>
+        public static void Run(Action action)
+        {
+            Exception failure = null;
+            invoker.Invoke(new MethodInvoker(() =>
+            {
+                try { action(); } catch (Exception ex) { failure = ex; }
+            }));
+            if (failure != null)
+            {
+                throw new TargetInvocationException(failure.Message, failure);
+            }
+        }
+
+        /// <summary>Opens the main window as Program.Main does; call on the UI thread.</summary>
+        public static frmMain Open()
+        {
+            SplashScreen.AutoSplashScreen.ShowSplashScreen();
+            var form = new frmMain("", ENUMAppEdition.GoogleMapsContactExtractor_Demo);
+            form.Show();
+            Pump(500);
+            return form;
+        }
+
+        /// <summary>Lets the window handle its messages for the given time.</summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>A private field of the window, such as one of its controls.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a private method of the window.</summary>
+        public static object Call(object form, string name, params object[] arguments)
+        {
+            return form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, arguments);
+        }
+    }
+}
