@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,6 +67,43 @@ namespace DaldaZa.Tests
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Answers every modal dialog and message box that opens while it is not disposed: each is closed with the
+        /// given result, and its caption and message are kept in Seen. Use it on the UI thread.
+        /// </summary>
+        public static DialogAnswerer AnswerDialogs(DialogResult answer)
+        {
+            return new DialogAnswerer(answer);
+        }
+
+        public sealed class DialogAnswerer : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            public readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
+
+            internal DialogAnswerer(DialogResult answer)
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (open.Modal)
+                        {
+                            FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            Seen.Add(open.Text + ": " + (message != null ? message.GetValue(open) : open.GetType().Name));
+                            open.DialogResult = answer;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
             }
         }
 
