@@ -1,3 +1,4 @@
+// Stand-in for the maker's Google Maps key server, which can't be reached: the online calls give no key.
 using DrasaFen;
 
 namespace DaldaZa.Utils

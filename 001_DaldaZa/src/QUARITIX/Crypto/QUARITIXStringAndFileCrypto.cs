@@ -1,3 +1,4 @@
+// Stand-in for the key that hides the program's own strings, which this build does not have: it decodes nothing.
 using System.Security.Cryptography;
 
 namespace QUARITIX.Crypto
