@@ -28,6 +28,8 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
+        /// <summary>The separators that begin the item's groups: shown only while the item is.</summary>
+        internal readonly List<ToolStripItem> separators = new List<ToolStripItem>();
         private string caption;
         private bool enabled = true;
         private BarItemVisibility visibility;
@@ -125,6 +127,10 @@ namespace DevExpress.XtraBars
             foreach (ToolStripItem view in views)
             {
                 UpdateView(view);
+            }
+            foreach (ToolStripItem separator in separators)
+            {
+                separator.Available = visibility == BarItemVisibility.Always;
             }
         }
 

@@ -226,7 +226,9 @@ namespace DevExpress.XtraBars
             {
                 if (link.BeginGroup && target.Count > 0)
                 {
-                    target.Add(new ToolStripSeparator());
+                    ToolStripSeparator separator = new ToolStripSeparator();
+                    target.Add(separator);
+                    link.Item.separators.Add(separator);
                 }
                 ToolStripItem view = link.Item.AddView(toolbar);
                 if (link.Width > 0)
@@ -236,6 +238,7 @@ namespace DevExpress.XtraBars
                 }
                 target.Add(view);
                 link.Item.Attach(view, strip);
+                link.Item.UpdateViews();
             }
         }
     }
