@@ -225,7 +225,7 @@ namespace DaldaZa
 
         private void iToolLanguageDeutsch_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.ApplyUISelectedLanguage("en");
+            this.ApplyUISelectedLanguage("de");
             this.iToolLanguageDeutsch.Checked = true;
             this.iToolLanguageChinese.Checked = false;
             this.iToolLanguageEnglish.Checked = false;
@@ -273,7 +273,7 @@ namespace DaldaZa
 
         private void iToolLanguageMagyar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.ApplyUISelectedLanguage("en");
+            this.ApplyUISelectedLanguage("hu");
             this.iToolLanguageMagyar.Checked = true;
             this.iToolLanguageChinese.Checked = false;
             this.iToolLanguageDeutsch.Checked = false;
@@ -286,7 +286,7 @@ namespace DaldaZa
         private void iToolLanguagePolski_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             this.iToolLanguagePolski.Checked = true;
-            this.ApplyUISelectedLanguage("en");
+            this.ApplyUISelectedLanguage("pl");
             this.iToolLanguageChinese.Checked = false;
             this.iToolLanguageDeutsch.Checked = false;
             this.iToolLanguageEnglish.Checked = false;
