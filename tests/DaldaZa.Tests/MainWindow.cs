@@ -19,6 +19,9 @@ namespace DaldaZa.Tests
 
         static MainWindow()
         {
+            // The window asks an outside address for promotions as it opens: in tests such requests end at a
+            // closed port of this machine, and only 127.0.0.1 is reached directly.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9/", true);
             var ready = new ManualResetEvent(false);
             Control created = null;
             var thread = new Thread(() =>
