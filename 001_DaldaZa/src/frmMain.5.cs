@@ -167,7 +167,7 @@ namespace DaldaZa
                 // The quota day follows Pacific time, as the quota message below states. Local now
                 // is converted to UTC and then to Pacific. When the date has changed, the counter
                 // restarts at zero and the settings are saved.
-                var timeZonePacific = TimeZoneInfo.ConvertTimeFromUtc(TimeZoneInfo.ConvertTimeToUtc(DateTime.Now, timeZonetemp), TimeZoneInfo.FindSystemTimeZoneById("Pacific Standard Time"));
+                var timeZonePacific = TimeZoneInfo.ConvertTimeFromUtc(TimeZoneInfo.ConvertTimeToUtc(DateTime.Now, timeZonetemp), TimeZoneInfo.FindSystemTimeZoneById(Environment.OSVersion.Platform == PlatformID.Unix ? "America/Los_Angeles" : "Pacific Standard Time"));
                 if (mySetting.TodayDate.Date != timeZonePacific.Date)
                 {
                     mySetting.TodayDate = timeZonePacific.Date;
@@ -232,7 +232,7 @@ namespace DaldaZa
                             {
                                 // The day check is repeated per place because one job can run past
                                 // Pacific midnight.
-                                var timeZonePacific2 = TimeZoneInfo.ConvertTimeFromUtc(TimeZoneInfo.ConvertTimeToUtc(DateTime.Now, timeZonetemp), TimeZoneInfo.FindSystemTimeZoneById("Pacific Standard Time"));
+                                var timeZonePacific2 = TimeZoneInfo.ConvertTimeFromUtc(TimeZoneInfo.ConvertTimeToUtc(DateTime.Now, timeZonetemp), TimeZoneInfo.FindSystemTimeZoneById(Environment.OSVersion.Platform == PlatformID.Unix ? "America/Los_Angeles" : "Pacific Standard Time"));
                                 if (mySetting.TodayDate.Date != timeZonePacific2.Date)
                                 {
                                     mySetting.TodayDate = timeZonePacific2.Date;

@@ -36,7 +36,7 @@ namespace DaldaZa
             {
                 return false;
             }
-            url = urlParts[0];
+            url = urlParts[0] + "&q=" + System.Web.HttpUtility.UrlEncode(urlParts[2].Trim() + " " + urlParts[3].Trim().Replace("+", " "));
             if (urlParts.Length > 4)
             {
                 copyPageContent = urlParts[4].Trim();
@@ -73,6 +73,7 @@ namespace DaldaZa
                     Application.DoEvents();
                     Thread.Sleep(this.mySetting.GetSearchResultsDelay * 1000);
                     Application.DoEvents();
+                    pageSource = form.GetHtmlSource();
                     this.totalPagesVisited++;
                 }
                 catch (Exception)
