@@ -788,7 +788,7 @@ namespace DaldaZa
             MatchCollection av;
             string strMatchPattern = @"([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}" +
                   @"\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\" +
-            @".)+))([a-zA-Z]{2,}|[0-9]{1,3})";
+            @".)+))([a-zA-Z]{2,4}|[0-9]{1,3})";
             av = Regex.Matches(htmlCode, strMatchPattern,
                          RegexOptions.IgnoreCase |
                          RegexOptions.CultureInvariant |

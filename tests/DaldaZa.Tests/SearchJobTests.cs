@@ -74,7 +74,7 @@ namespace DaldaZa.Tests
                 MainWindow.Field<CheckEdit>(form, "checkEditGetEmailAddressFromWebSite").Checked = true;
                 Type(form, "dentist", "New York");
                 StartAndWait(form);
-                Assert.Equal(new[] { "info@brightsmilenyc.example", "info@hudsonfamilydental.example" },
+                Assert.Equal(new[] { "info@brightsmilenyc.example.com", "info@hudsonfamilydental.example.com" },
                     Rows(form).Rows.Cast<DataRow>().Select(row => (string)row["EmailAddress"]).OrderBy(email => email).ToArray());
             });
         }
