@@ -66,7 +66,8 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// The bound list (a DataView for a DataSet's table), as the grid shows it: filtered and
-        /// sorted. Read on the UI thread; worker threads get the one found there last.
+        /// sorted. Found on the UI thread, when read there and whenever the binding changes;
+        /// worker threads get the one found there last.
         /// </summary>
         internal IList List
         {
@@ -74,12 +75,17 @@ namespace DevExpress.XtraGrid
             {
                 if (!InvokeRequired)
                 {
-                    manager = DataSource != null && BindingContext != null
-                        ? BindingContext[DataSource, DataMember] as CurrencyManager
-                        : null;
+                    FindManager();
                 }
                 return manager != null ? manager.List : null;
             }
+        }
+
+        private void FindManager()
+        {
+            manager = DataSource != null && BindingContext != null
+                ? BindingContext[DataSource, DataMember] as CurrencyManager
+                : null;
         }
 
         private GridView View
@@ -96,6 +102,19 @@ namespace DevExpress.XtraGrid
                 DataMember = dataSet.Tables[0].TableName;
             }
             base.OnDataSourceChanged(e);
+            FindManager();
+        }
+
+        protected override void OnDataMemberChanged(EventArgs e)
+        {
+            base.OnDataMemberChanged(e);
+            FindManager();
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            FindManager();
         }
 
         protected override void OnHandleCreated(EventArgs e)
