@@ -432,11 +432,8 @@ namespace DaldaZa
                 SetGridviewRowCellValue(gridControlEmailList, gridViewEmailList, fieldNameAdd, rowID, KeywordToSearchValue);
                 if (replaceFoundValue)
                 {
-                    // String.Replace compares case-sensitively while the IndexOf test above
-                    // ignores case. A cell "Acme Plumbing" searched with "plumbing" therefore
-                    // copies "plumbing" to the add column but keeps "Acme Plumbing" in the source
-                    // column.
-                    result = result.Replace(KeywordToSearchValue, "").Trim();
+                    // The keyword is removed whatever its case, as the IndexOf test above ignores case.
+                    result = System.Text.RegularExpressions.Regex.Replace(result, System.Text.RegularExpressions.Regex.Escape(KeywordToSearchValue), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim();
                     SetGridviewRowCellValue(gridControlEmailList, gridViewEmailList, fieldName, rowID, result);
                 }
 
@@ -540,11 +537,9 @@ namespace DaldaZa
             if (foundValue != -1)
             {
 
-                if (!String.IsNullOrEmpty(replamentValue))
-                {
-                    result = result.Replace(replamentValue, "").Trim();
-                }
-                SetGridviewRowCellValue(gridControlEmailList, gridViewEmailList, fieldName, rowID, replamentValue);
+                // The found text, whatever its case, is replaced in the cell.
+                result = KeywordToSearchValue == "" ? replamentValue : System.Text.RegularExpressions.Regex.Replace(result, System.Text.RegularExpressions.Regex.Escape(KeywordToSearchValue), replamentValue.Replace("$", "$$"), System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim();
+                SetGridviewRowCellValue(gridControlEmailList, gridViewEmailList, fieldName, rowID, result);
             }
 
 
@@ -578,8 +573,8 @@ namespace DaldaZa
             WriteLogLine(Properties.Resources.StartingSearchAndReplace);
         }
         /// <summary>
-        /// Runs on the worker thread and overwrites every matching cell in one column with the
-        /// replacement value. Cancelling stops at the current row, and rows already changed keep
+        /// Runs on the worker thread and replaces the found text in every matching cell of one
+        /// column with the replacement value. Cancelling stops at the current row, and rows already changed keep
         /// their new values.
         /// </summary>
         private void backgroundWorkerSearchAndReplace_DoWork(object sender, DoWorkEventArgs e)
@@ -640,9 +635,7 @@ namespace DaldaZa
 
 
             dlgSearchAndReplaceEmptyColumn dlgSearch = new dlgSearchAndReplaceEmptyColumn();
-            // Tests the same menu item as replace-all to decide between selected rows and all
-            // rows.
-            if (e.Item == iToolsSearchAndReplaceSelectedOnly)
+            if (e.Item == iToolsSelectedEmptyOnly)
             {
                 dlgSearch.SeachOnlySelectedContacts = true;
             }
@@ -866,7 +859,7 @@ namespace DaldaZa
 
                         // When every item is selected, a single Clear replaces the item-by-item
                         // removal.
-                        if (imageListBoxControlLog.SelectedItems.Count == indexes.Length)
+                        if (imageListBoxControlLog.Items.Count == indexes.Length)
                         {
                             imageListBoxControlLog.Items.Clear();
                             return;

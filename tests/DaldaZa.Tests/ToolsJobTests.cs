@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -53,6 +54,160 @@ namespace DaldaZa.Tests
                 Click(form, "iToolsSelectDuplicates_ItemClick", "iToolsDuplicatedForSelected");
                 Wait(() => view.RowCount == 4);
                 Assert.DoesNotContain("Dent Dentist", Companies(view));
+            });
+        }
+
+        [Fact]
+        public void AToolOnAnEmptyListAnswersWithTheCodesMessage()
+        {
+            MainWindow.Run(() =>
+            {
+                using (frmMain form = MainWindow.Open())
+                using (Dialogs d = new Dialogs())
+                {
+                    Click(form, "iToolsSelectDuplicates_ItemClick", "iToolsSelectDuplicates");
+                    Wait(() => d.Seen.Count > 0);
+                    Assert.Contains("0 duplicate(s) found", d.Seen[0]);
+                }
+            });
+        }
+
+        [Fact]
+        public void ClearListAsksFirstThenEmptiesTheListAndItsDatabase()
+        {
+            WithList((form, view, d) =>
+            {
+                d.Answer = DialogResult.Cancel;
+                Click(form, "iToolsClearEmailList_ItemClick", "iToolsClearEmailList");
+                Assert.Single(d.Seen);
+                Assert.Equal(5, view.RowCount);
+                Assert.Equal(5, Contacts(""));
+
+                d.Answer = DialogResult.OK;
+                Click(form, "iToolsClearEmailList_ItemClick", "iToolsClearEmailList");
+                Assert.Equal(0, view.RowCount);
+                Assert.Equal(0, Contacts(""));
+            });
+        }
+
+        [Fact]
+        public void DeleteSelectedFromTheMenuAndTheDelKeyTakesTheRowsOutOfTheListAndItsDatabase()
+        {
+            WithList((form, view, d) =>
+            {
+                d.Answer = DialogResult.Yes;
+                view.SelectRow(1);
+                view.SelectRow(3);
+                view.UnselectRow(0);
+                Click(form, "iToolsDeleteSelected_ItemClick", "iToolsDeleteSelected");
+                Wait(() => view.RowCount == 3);
+                Assert.Equal(new[] { "Acme Plumbing", "Acme Annex", "Dent Dentist" }, Companies(view));
+                Assert.Equal(3, Contacts(""));
+                Assert.Equal(0, Contacts("WHERE OrganizationName IN ('Best Bakery', 'Cafe Central')"));
+
+                view.UnselectRow(0);
+                view.SelectRow(2);
+                MainWindow.Call(form, "gridViewEmailList_KeyDown", view, new KeyEventArgs(Keys.Delete));
+                Wait(() => view.RowCount == 2);
+                Assert.Equal(0, Contacts("WHERE OrganizationName = 'Dent Dentist'"));
+                Assert.Equal(2, Contacts(""));
+                Assert.Equal(2, d.Seen.Count);
+            });
+        }
+
+        [Fact]
+        public void FilterEditorHidesTheRowsThatDoNotMatchAndTheColumnChooserHidesAndShowsColumns()
+        {
+            WithList((form, view, d) =>
+            {
+                d.Configure = dialog =>
+                {
+                    MainWindow.Field<TextBox>(dialog, "valueBox").Text = "acme";
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                Click(form, "iToolFilterEditor_ItemClick", "iToolFilterEditor");
+                Assert.Equal(new[] { "Acme Plumbing", "Acme Annex" }, Companies(view));
+
+                GridColumn url = MainWindow.Field<GridColumn>(form, "colColumnURL");
+                Click(form, "iToolColumnChooser_ItemClick", "iToolColumnChooser");
+                Form chooser = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Customization");
+                CheckedListBox list = chooser.Controls.OfType<CheckedListBox>().Single();
+                int web = list.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(url.Caption);
+                list.SetItemChecked(web, false);
+                Assert.False(url.Visible);
+                list.SetItemChecked(web, true);
+                Assert.True(url.Visible);
+                Click(form, "iToolColumnChooser_ItemClick", "iToolColumnChooser");
+                Assert.True(chooser.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void SearchAndReplaceFillEmptyCellsAndColumnSearchDoWhatTheirCaptionsSay()
+        {
+            WithList((form, view, d) =>
+            {
+                // Column search, copy: "plumbing" found in Company goes into Department; the company keeps it.
+                d.Configure = dialog => SetSearch(dialog, 0, "plumbing", 19, false);
+                Click(form, "iToolSColumnSearch_ItemClick", "iToolSColumnSearch");
+                Wait(() => d.Seen.Count == 1);
+                Assert.Equal("plumbing", view.GetRowCellDisplayText(0, "Department"));
+                Assert.Equal("Acme Plumbing", view.GetRowCellDisplayText(0, "Company"));
+
+                // Column search, move, among the selected rows only: "ANNEX" leaves row 2's company for its title.
+                view.SelectAll();
+                view.UnselectRow(4);
+                d.Configure = dialog => SetSearch(dialog, 0, "ANNEX", 31, true);
+                Click(form, "iToolSColumnSearch_ItemClick", "iToolSColumnSearchSelectedOnly");
+                Wait(() => d.Seen.Count == 2);
+                Assert.Equal("Acme", view.GetRowCellDisplayText(2, "Company"));
+                Assert.Equal("ANNEX", view.GetRowCellDisplayText(2, "Title"));
+
+                // Search and replace in all rows: the found text is replaced, the rest of the cell stays.
+                d.Configure = dialog => SetReplace(dialog, 0, "acme", "Apex");
+                Click(form, "iToolsSearchAndReplaceAll_ItemClick", "iToolsSearchAndReplaceAll");
+                Wait(() => d.Seen.Count == 3);
+                Assert.Equal(new[] { "Apex Plumbing", "Best Bakery", "Apex", "Cafe Central", "Dent Dentist" }, Companies(view));
+
+                // Search and replace in the selected rows only.
+                view.SelectAll();
+                view.UnselectRow(2);
+                d.Configure = dialog => SetReplace(dialog, 3, "paris", "Nice");
+                Click(form, "iToolsSearchAndReplaceAll_ItemClick", "iToolsSearchAndReplaceSelectedOnly");
+                Wait(() => d.Seen.Count == 4);
+                Assert.Equal("Nice", view.GetRowCellDisplayText(0, "City"));
+                Assert.Equal("Paris", view.GetRowCellDisplayText(2, "City"));
+
+                // Fill empty cells in the selected rows only (row 1), then in all rows (row 4).
+                view.SelectAll();
+                view.UnselectRow(4);
+                d.Configure = dialog => SetReplace(dialog, 3, null, "Rome");
+                Click(form, "iToolsAllEmpty_ItemClick", "iToolsSelectedEmptyOnly");
+                Wait(() => d.Seen.Count == 5);
+                Assert.Equal("Rome", view.GetRowCellDisplayText(1, "City"));
+                Assert.Equal("", view.GetRowCellDisplayText(4, "City"));
+                d.Configure = dialog => SetReplace(dialog, 3, null, "None");
+                Click(form, "iToolsAllEmpty_ItemClick", "iToolsAllEmpty");
+                Wait(() => d.Seen.Count == 6);
+                Assert.Equal(new[] { "Nice", "Rome", "Paris", "Lyon", "None" },
+                    Enumerable.Range(0, 5).Select(r => view.GetRowCellDisplayText(r, "City")).ToArray());
+            });
+        }
+
+        [Fact]
+        public void EnableTableEditingTogglesEditingOfTheCells()
+        {
+            WithList((form, view, d) =>
+            {
+                BarCheckItem item = MainWindow.Field<BarCheckItem>(form, "iToolsEnableTAbleEditing");
+                GridColumn company = MainWindow.Field<GridColumn>(form, "colCompany");
+                Assert.False(company.OptionsColumn.AllowEdit);
+                item.Checked = true;
+                Click(form, "iToolsEnableTAbleEditing_ItemClick", "iToolsEnableTAbleEditing");
+                Assert.True(company.OptionsColumn.AllowEdit);
+                item.Checked = false;
+                Click(form, "iToolsEnableTAbleEditing_ItemClick", "iToolsEnableTAbleEditing");
+                Assert.False(company.OptionsColumn.AllowEdit);
             });
         }
 
@@ -110,6 +265,40 @@ namespace DaldaZa.Tests
             return Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, "Company")).ToArray();
         }
 
+        /// <summary>The number of contacts in the list's database (the temporary copy), with an optional WHERE clause.</summary>
+        private static int Contacts(string where)
+        {
+            object settings = typeof(frmMain).Assembly.GetType("DaldaZa.Properties.Settings").GetProperty("Default").GetValue(null);
+            string connection = (string)settings.GetType().GetProperty("ConnectionStringContactListDB").GetValue(settings);
+            using (var db = new System.Data.SqlServerCe.SqlCeConnection(connection))
+            using (var command = db.CreateCommand())
+            {
+                db.Open();
+                command.CommandText = "SELECT COUNT(*) FROM Contacts " + where;
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>Fills the column search dialog: searched column, text, column that receives it, move or copy.</summary>
+        private static void SetSearch(Form dialog, int column, string text, int addColumn, bool move)
+        {
+            Choose(dialog, "comboBoxEditColumn", column);
+            Choose(dialog, "comboBoxEditAddColumn", addColumn);
+            MainWindow.Field<TextEdit>(dialog, "txtSearch").Text = text;
+            MainWindow.Field<CheckEdit>(dialog, "checkEditReplaceFoundValue").Checked = move;
+        }
+
+        /// <summary>Fills the search and replace or the fill empty cells dialog (which has no search text).</summary>
+        private static void SetReplace(Form dialog, int column, string text, string replacement)
+        {
+            Choose(dialog, "comboBoxEditColumn", column);
+            if (text != null)
+            {
+                MainWindow.Field<TextEdit>(dialog, "txtSearch").Text = text;
+            }
+            MainWindow.Field<TextEdit>(dialog, "txtReplace").Text = replacement;
+        }
+
         private static void Choose(Form dialog, string combo, int index)
         {
             MainWindow.Field<ComboBoxEdit>(dialog, combo).SelectedIndex = index;
@@ -117,7 +306,7 @@ namespace DaldaZa.Tests
 
         /// <summary>
         /// Answers the modal windows that open: the program's own dialogs (dlg*) are set by Configure and closed
-        /// with their OK button; message boxes get Answer and are kept in Seen as "caption: message".
+        /// with their OK button, the grid's dialogs are left to Configure; message boxes get Answer and are kept in Seen as "caption: message".
         /// </summary>
         private sealed class Dialogs : IDisposable
         {
@@ -132,10 +321,14 @@ namespace DaldaZa.Tests
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
                     {
-                        if (open.GetType().Name.StartsWith("dlg"))
+                        bool own = open.GetType().Name.StartsWith("dlg");
+                        if (own || open.GetType().Namespace.StartsWith("DevExpress"))
                         {
                             Configure(open);
-                            MainWindow.Field<Button>(open, "btnOK").PerformClick();
+                            if (own && open.DialogResult == DialogResult.None)
+                            {
+                                MainWindow.Field<Button>(open, "btnOK").PerformClick();
+                            }
                             continue;
                         }
                         FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
