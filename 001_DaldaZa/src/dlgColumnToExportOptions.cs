@@ -15,6 +15,7 @@ namespace DaldaZa
         {
             { "Company", "ExportCompanyName", "ExportFieldNameCompanyName" },
             { "Address", "ExportAddress", "ExportFieldNameAddress" },
+            { "Address 2", "ExportAddress2", "ExportFieldNameAddress2" },
             { "Building name", "ExportBuildingName", "ExportFieldNameBuildingName" },
             { "County", "ExportCounty", "ExportFieldNameCounty" },
             { "City", "ExportCity", "ExportFieldNameCity" },
@@ -23,6 +24,7 @@ namespace DaldaZa
             { "Country", "ExportCountry", "ExportFieldNameCountry" },
             { "Telephone", "ExportTelephone", "ExportFieldNameTelephone" },
             { "Phone extension", "ExportPhoneExt", "ExportFieldNamePhoneExt" },
+            { "Telephone 2", "ExportTelephone2", "ExportFieldNameTelephone2" },
             { "Toll-free phone", "ExportPhoneTollFree", "ExportFieldNamePhoneTollFree" },
             { "Fax", "ExportFax", "ExportFieldNameFax" },
             { "Mobile", "ExportMobile", "ExportFieldNameMobile" },

@@ -211,6 +211,123 @@ namespace DaldaZa.Tests
             });
         }
 
+        [Fact]
+        public void LayoutIsSavedAndLoadedFromTheMenuAndKeptFromExitToStart()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tools-layout-" + Guid.NewGuid() + ".xml");
+            string atExit = Application.UserAppDataPath + "\\..\\ContactListLayout.xml";
+            try
+            {
+                WithList((form, view, d) =>
+                {
+                    GridColumn url = MainWindow.Field<GridColumn>(form, "colColumnURL");
+                    d.Configure = dialog => FileName(dialog, file);
+                    url.Visible = false;
+                    Click(form, "iToolSaveLayout_ItemClick", "iToolSaveLayout");
+                    Assert.True(File.Exists(file));
+                    url.Visible = true;
+                    Click(form, "iToolsLoadLayout_ItemClick", "iToolsLoadLayout");
+                    Assert.False(url.Visible);
+
+                    MainWindow.Call(form, "SaveSettingBeforeExit");
+                    using (frmMain next = MainWindow.Open())
+                    {
+                        Assert.False(MainWindow.Field<GridColumn>(next, "colColumnURL").Visible);
+                        Assert.True(MainWindow.Field<GridColumn>(next, "colCompany").Visible);
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(atExit);
+            }
+        }
+
+        [Fact]
+        public void ExportOptionsChooseTheColumnsAndNamesTheNextExportWrites()
+        {
+            string settings = Application.UserAppDataPath + "\\..\\DaldaZaSettings.xml";
+            string kept = File.Exists(settings) ? File.ReadAllText(settings) : null;
+            string csv = Path.Combine(Path.GetTempPath(), "tools-export-" + Guid.NewGuid() + ".csv");
+            try
+            {
+                WithList((form, view, d) =>
+                {
+                    d.Configure = dialog =>
+                    {
+                        if (dialog is dlgColumnToExportOptions)
+                        {
+                            MainWindow.Field<CheckEdit>(dialog, "checkEditUseExportOptions").Checked = true;
+                            foreach (DataGridViewRow row in MainWindow.Field<DataGridView>(dialog, "dataGridViewColumns").Rows)
+                            {
+                                string caption = (string)row.Cells[0].Value;
+                                row.Cells[1].Value = caption == "Company" || caption == "E-mail address";
+                                row.Cells[2].Value = caption == "Company" ? "Firm" : "Mail";
+                            }
+                        }
+                    };
+                    Click(form, "iToolsExportFilterOptions_ItemClick", "iToolsExportFilterOptions");
+                    MainWindow.Call(form, "ExportCVS", false, csv);
+                    Wait(() => d.Seen.Count == 1);
+                    string[] lines = File.ReadAllLines(csv);
+                    Assert.Equal("Firm;Mail", lines[0]);
+                    Assert.Equal("\"Acme Plumbing\";\"a@acme.test\";", lines[1]);
+                    Assert.Equal(6, lines.Length);
+                });
+            }
+            finally
+            {
+                File.Delete(csv);
+                if (kept != null)
+                {
+                    File.WriteAllText(settings, kept);
+                }
+            }
+        }
+
+        [Fact]
+        public void LogIsClearedByItsItemAndTheDelKeyRemovesTheSelectedLines()
+        {
+            WithList((form, view, d) =>
+            {
+                ImageListBoxControl log = MainWindow.Field<ImageListBoxControl>(form, "imageListBoxControlLog");
+                Click(form, "iClearLog_ItemClick", "iClearLog");
+                Assert.Equal(0, log.Items.Count);
+                foreach (string line in new[] { "one", "two", "three" })
+                {
+                    MainWindow.Call(form, "WriteLogLine", line);
+                }
+                log.ClearSelected();
+                log.SetSelected(1, true);
+                MainWindow.Call(form, "imageListBoxControlLog_KeyDown", log, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(new[] { "one", "three" }, log.Items.Cast<string>().Select(l => l.Substring(l.IndexOf("] ") + 2)).ToArray());
+                log.SelectAll();
+                MainWindow.Call(form, "imageListBoxControlLog_KeyDown", log, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(0, log.Items.Count);
+
+                ContextMenuStrip menu = RightClick(form, log);
+                Assert.Contains(MainWindow.Field<BarItem>(form, "iClearLog").Caption, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                menu.Close();
+            });
+        }
+
+        [Fact]
+        public void RightClickOnTheGridShowsThePopupMenuWithTheTools()
+        {
+            WithList((form, view, d) =>
+            {
+                ContextMenuStrip menu = RightClick(form, MainWindow.Field<Control>(form, "gridControlEmailList"));
+                string[] items = menu.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToArray();
+                foreach (string tool in new[] { "iToolsClearEmailList", "iToolsSelectDuplicates", "iToolsInverseSelection", "iToolsDeleteSelected", "iToolFilterEditor", "iToolColumnChooser" })
+                {
+                    Assert.Contains(MainWindow.Field<BarItem>(form, tool).Caption, items);
+                }
+                Assert.True(menu.Items.Cast<ToolStripItem>().Single(i => i.Text == MainWindow.Field<BarItem>(form, "iToolsDeleteSelected").Caption).Enabled);
+                menu.Close();
+            });
+        }
+
         // ---- helpers ----
 
         /// <summary>Opens the main window, loads the rows through LoadProfile and runs the job.</summary>
@@ -265,6 +382,30 @@ namespace DaldaZa.Tests
             return Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, "Company")).ToArray();
         }
 
+        /// <summary>Right-clicks the control near its bottom left corner; returns the popup menu then shown.</summary>
+        private static ContextMenuStrip RightClick(frmMain form, Control control)
+        {
+            Cursor.Position = control.PointToScreen(new System.Drawing.Point(40, control.Height - 20));
+            MainWindow.Call(form, control.Name + "_MouseDown", control, new MouseEventArgs(MouseButtons.Right, 1, 40, control.Height - 20, 0));
+            MainWindow.Pump(100);
+            ContextMenuStrip menu = MainWindow.Field<ContextMenuStrip>(MainWindow.Field<PopupMenu>(form, "popupMenu1"), "menu");
+            Assert.True(menu.Visible);
+            return menu;
+        }
+
+        /// <summary>Types the file name into a file dialog and presses its Save or Open button.</summary>
+        private static void FileName(Form dialog, string file)
+        {
+            IEnumerable<Control> all = Descendants(dialog).ToList();
+            all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
         /// <summary>The number of contacts in the list's database (the temporary copy), with an optional WHERE clause.</summary>
         private static int Contacts(string where)
         {
@@ -305,8 +446,8 @@ namespace DaldaZa.Tests
         }
 
         /// <summary>
-        /// Answers the modal windows that open: the program's own dialogs (dlg*) are set by Configure and closed
-        /// with their OK button, the grid's dialogs are left to Configure; message boxes get Answer and are kept in Seen as "caption: message".
+        /// Answers the modal windows that open: each is first given to Configure; the program's own dialogs (dlg*)
+        /// are then closed with their OK button; message boxes get Answer and are kept in Seen as "caption: message".
         /// </summary>
         private sealed class Dialogs : IDisposable
         {
@@ -321,18 +462,17 @@ namespace DaldaZa.Tests
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
                     {
-                        bool own = open.GetType().Name.StartsWith("dlg");
-                        if (own || open.GetType().Namespace.StartsWith("DevExpress"))
+                        FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (message == null)
                         {
                             Configure(open);
-                            if (own && open.DialogResult == DialogResult.None)
+                            if (open.DialogResult == DialogResult.None && open.GetType().Name.StartsWith("dlg"))
                             {
                                 MainWindow.Field<Button>(open, "btnOK").PerformClick();
                             }
                             continue;
                         }
-                        FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Seen.Add(open.Text + ": " + (message != null ? message.GetValue(open) : open.GetType().Name));
+                        Seen.Add(open.Text + ": " + message.GetValue(open));
                         open.DialogResult = Answer;
                     }
                 };
