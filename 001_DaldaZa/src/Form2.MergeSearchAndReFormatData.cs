@@ -220,7 +220,7 @@ namespace DaldaZa
 
                         dr["Address2"] = addresses.Address2;
                         dr["BuildingName"] = addresses.BuildingName;
-                        dr["BusinessOurs"] = addresses.BusinessHours;
+                        dr["BusinessHours"] = addresses.BusinessHours;
                         dr["Address"] = addresses.CIEAddress;
                         dr["City"] = addresses.City;
                         dr["ContactName"] = addresses.ContactName;
