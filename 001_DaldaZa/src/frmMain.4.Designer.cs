@@ -29,8 +29,6 @@ namespace DaldaZa
         {
             DateTime now = DateTime.Now;
             SqlCeConnection conn = null;
-            CreateTempDB();
-            this.appIsStarting = true;
             int totaltogetandControl = 0;
             int nItem = 0;
             int contactLoaded = 0;
@@ -45,7 +43,6 @@ namespace DaldaZa
             this.iStatusProgressBar.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.iStatusProgressBar.EditValue = 0;
             bool cancelLoad = false;
-            this.dataSetEmailList.Clear();
             ClassFile xmlFile = null;
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(ClassFile));
             try
@@ -69,6 +66,9 @@ namespace DaldaZa
                 Cursor.Current = Cursors.Default;
                 return;
             }
+            CreateTempDB();
+            this.appIsStarting = true;
+            this.dataSetEmailList.Clear();
             try
             {
                 nItem = xmlFile.Addresses.Length;
