@@ -87,6 +87,16 @@ namespace DevExpress.XtraGrid
             get { return mainView as GridView; }
         }
 
+        /// <summary>Finds the bound list on binding, so worker threads have it before the UI thread first reads it.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            if (!InvokeRequired && List == null)
+            {
+                manager = null;
+            }
+        }
+
         /// <summary>A DataSet without a DataMember shows its first table.</summary>
         protected override void OnDataSourceChanged(EventArgs e)
         {
