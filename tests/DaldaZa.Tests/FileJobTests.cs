@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -117,6 +118,117 @@ namespace DaldaZa.Tests
             });
         }
 
+        [Fact]
+        public void ExportsGiveTheDemoMessageAndBehindItEachFormatWritesTheRows()
+        {
+            string folder = NewFolder();
+            MainWindow.Run(() =>
+            {
+                using (frmMain form = Open())
+                {
+                    NewListOfThree(form);
+                    string[] menu = { "iSaveAllAddressCSV_ItemClick", "iSaveSelectedAddressCSV_ItemClick", "iSaveXML_ItemClick", "iSaveHTML_ItemClick", "uSavePDF_ItemClick",
+                        "iSaveRTF_ItemClick", "iSaveXLS_ItemClick", "btnExportToXlsx_ItemClick", "iSaveEmailAddreOnlyAll_ItemClick", "iSaveEmailAddreOnlySelected_ItemClick" };
+                    using (var d = new FileDialogs(DialogResult.Cancel))
+                    {
+                        foreach (string handler in menu)
+                        {
+                            MainWindow.Call(form, handler, null, null);
+                        }
+                        Assert.Equal(Enumerable.Repeat("Feature not available: dlgProgramFeatureOptions", menu.Length), d.Seen);
+                    }
+                    Assert.Empty(Directory.GetFiles(folder));
+
+                    string[] all = File.ReadAllLines(Export(form, folder, "all.csv", 1, EnumSavingOption.AllAddresses, false));
+                    Assert.StartsWith("Company;Address;", all[0]);
+                    Assert.Equal(Companies, all.Skip(1).Select(line => line.Split(';')[0].Trim('"')));
+                    Assert.StartsWith("\"Acme Plumbing\";\"1 Main St\";", all[1]);
+                    Assert.Equal(new[] { "info@acme.test", "hello@bravo.test" }, File.ReadAllLines(Export(form, folder, "all.txt", 1, EnumSavingOption.AllAddresses, true)));
+                    XElement xml = XElement.Load(Export(form, folder, "all.xml", 2, EnumSavingOption.AllAddresses, false));
+                    Assert.Equal(Companies, xml.Elements("EmailAddressTable").Select(row => (string)row.Element("Company")));
+                    string html = File.ReadAllText(Export(form, folder, "all.html", 3, EnumSavingOption.AllAddresses, false));
+                    Assert.All(Companies, company => Assert.Contains("<td>" + company + "</td>", html));
+                    byte[] pdf = File.ReadAllBytes(Export(form, folder, "all.pdf", 4, EnumSavingOption.AllAddresses, false));
+                    Assert.Equal("%PDF-", System.Text.Encoding.ASCII.GetString(pdf, 0, 5));
+                    Assert.True(pdf.Length > 1000);
+                    string rtf = File.ReadAllText(Export(form, folder, "all.rtf", 5, EnumSavingOption.AllAddresses, false));
+                    Assert.StartsWith("{\\rtf1", rtf);
+                    Assert.All(Companies, company => Assert.Contains(company + "\\cell", rtf));
+                    foreach (string name in new[] { "all.xls", "all.xlsx" })
+                    {
+                        using (NPOI.SS.UserModel.IWorkbook book = NPOI.SS.UserModel.WorkbookFactory.Create(Export(form, folder, name, name.EndsWith("x") ? 7 : 6, EnumSavingOption.AllAddresses, false)))
+                        {
+                            NPOI.SS.UserModel.ISheet sheet = book.GetSheet("Contact list");
+                            int company = sheet.GetRow(0).Cells.FindIndex(cell => cell.StringCellValue == "Company");
+                            Assert.Equal(Companies, Enumerable.Range(1, sheet.LastRowNum).Select(row => sheet.GetRow(row).GetCell(company).StringCellValue));
+                        }
+                    }
+
+                    MainWindow.Field<DataGridView>(form, "gridControlEmailList").ClearSelection();
+                    Grid(form).SelectRow(1);
+                    string[] selected = File.ReadAllLines(Export(form, folder, "selected.csv", 1, EnumSavingOption.SelectedAddress, false));
+                    Assert.Equal(2, selected.Length);
+                    Assert.StartsWith("\"Bravo Bakery\";", selected[1]);
+                    Assert.Equal(new[] { "hello@bravo.test" }, File.ReadAllLines(Export(form, folder, "selected.txt", 1, EnumSavingOption.SelectedAddress, true)));
+                }
+            });
+        }
+
+        [Fact]
+        public void PrintingGivesTheDemoMessageAndBehindItThePreviewDocumentHoldsTheRows()
+        {
+            MainWindow.Run(() =>
+            {
+                using (frmMain form = Open())
+                {
+                    NewListOfThree(form);
+                    using (var d = new FileDialogs(DialogResult.Cancel))
+                    {
+                        foreach (string handler in new[] { "iFilePrintPreview_ItemClick", "iFilePrint_ItemClick", "iFilePrintSelectedRows_ItemClick" })
+                        {
+                            MainWindow.Call(form, handler, null, null);
+                        }
+                        Assert.Equal(Enumerable.Repeat("Feature not available: dlgProgramFeatureOptions", 3), d.Seen);
+                        MainWindow.Call(form, "iFilePrintSetup_ItemClick", null, null);
+                        Assert.Equal(4, d.Seen.Count);
+                    }
+
+                    // Behind the demo check: the link takes the grid and builds its document, all rows or the selected ones.
+                    var link = MainWindow.Field<DevExpress.XtraPrinting.PrintableComponentLink>(form, "printableComponentLink1");
+                    link.Component = MainWindow.Field<DevExpress.XtraGrid.GridControl>(form, "gridControlEmailList");
+                    link.CreateDocument();
+                    Assert.Equal(Companies, DocumentColumn(link, "Company"));
+                    MainWindow.Field<DataGridView>(form, "gridControlEmailList").ClearSelection();
+                    Grid(form).SelectRow(2);
+                    Grid(form).OptionsPrint.PrintSelectedRowsOnly = true;
+                    link.CreateDocument();
+                    Assert.Equal(new[] { "Cedar Cafe" }, DocumentColumn(link, "Company"));
+                }
+            });
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNotAProfileShowsTheErrorAndKeepsTheList()
+        {
+            string file = Path.Combine(NewFolder(), "notes.dzl");
+            File.WriteAllText(file, "These are notes, not a contact list.");
+            MainWindow.Run(() =>
+            {
+                using (frmMain form = Open())
+                {
+                    NewListOfThree(form);
+                    using (var d = new FileDialogs(DialogResult.No, file))
+                    {
+                        MainWindow.Call(form, "iOpenFile_ItemClick", null, null);
+                        Assert.Contains(d.Seen, s => s.StartsWith("Open contact list: The contact list could not be opened."));
+                    }
+                    Assert.Equal(Companies, Column(form, "Company"));
+                    // The list keeps its own duplicate database: its contacts are still known there.
+                    Assert.False((bool)MainWindow.Call(form, "AddNewContact", new ResultItemEventArgs { Company = Companies[0], Address1 = "1 Main St", Tel = "555-0101" }));
+                }
+            });
+        }
+
         /// <summary>
         /// Opens the main window as MainWindow.Open does. Under the test host Application.StartupPath is the
         /// host's folder, so the window is pointed at the list database template beside the tests, where
@@ -169,6 +281,35 @@ namespace DaldaZa.Tests
         {
             GridView grid = Grid(form);
             return Enumerable.Range(0, grid.RowCount).Select(row => grid.GetRowCellDisplayText(row, fieldName)).ToArray();
+        }
+
+        /// <summary>
+        /// Exports as SaveEmailAddresses does past its demo check: the save dialog with the format's filter,
+        /// answered with the file name, then GetTheFileNameToSave; waits for the "saved" message.
+        /// </summary>
+        private static string Export(frmMain form, string folder, string name, int filterIndex, EnumSavingOption option, bool onlyEmails)
+        {
+            string file = Path.Combine(folder, name);
+            SaveFileDialog dialog = MainWindow.Field<SaveFileDialog>(form, "SaveFileDialog1");
+            dialog.Filter = (string)typeof(frmMain).Assembly.GetType("DaldaZa.Properties.Resources")
+                .GetProperty(onlyEmails ? "SaveFiltersEmailOnly" : "SaveFilters", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            dialog.FileName = "";
+            dialog.FilterIndex = filterIndex;
+            using (var d = new FileDialogs(DialogResult.OK, file))
+            {
+                MainWindow.Call(form, "GetTheFileNameToSave", option, onlyEmails);
+                WaitFor(d, "File saved to: " + file);
+            }
+            return file;
+        }
+
+        /// <summary>A column's text in every row of the link's document.</summary>
+        private static string[] DocumentColumn(DevExpress.XtraPrinting.PrintableComponentLink link, string caption)
+        {
+            object table = MainWindow.Field<object>(link, "table");
+            var captions = (List<string>)table.GetType().GetProperty("Captions").GetValue(table);
+            var rows = (List<string[]>)table.GetType().GetProperty("Rows").GetValue(table);
+            return rows.Select(row => row[captions.IndexOf(caption)]).ToArray();
         }
 
         /// <summary>Lets the window work until a message holding the text has been answered.</summary>
