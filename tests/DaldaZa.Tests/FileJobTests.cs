@@ -22,7 +22,7 @@ namespace DaldaZa.Tests
         {
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     using (var d = new FileDialogs(DialogResult.No))
@@ -46,7 +46,7 @@ namespace DaldaZa.Tests
             string file = Path.Combine(NewFolder(), "list.dzl");
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     using (new FileDialogs(DialogResult.No, file, file))
@@ -75,7 +75,7 @@ namespace DaldaZa.Tests
             string file = Path.Combine(NewFolder(), "saved.dzl");
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     string[] fields = { "Company", "Address", "City", "Telephone1", "EmailAddress", "URL", "BusinessHours", "DateAdd" };
@@ -101,7 +101,7 @@ namespace DaldaZa.Tests
             string first = Path.Combine(folder, "first.dzl"), second = Path.Combine(folder, "second.dzl");
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 using (var d = new FileDialogs(DialogResult.No, first, second, "\"" + first + "\" \"" + second + "\""))
                 {
                     NewListOfThree(form);
@@ -124,7 +124,7 @@ namespace DaldaZa.Tests
             string folder = NewFolder();
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     string[] menu = { "iSaveAllAddressCSV_ItemClick", "iSaveSelectedAddressCSV_ItemClick", "iSaveXML_ItemClick", "iSaveHTML_ItemClick", "uSavePDF_ItemClick",
@@ -179,7 +179,7 @@ namespace DaldaZa.Tests
         {
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     using (var d = new FileDialogs(DialogResult.Cancel))
@@ -214,7 +214,7 @@ namespace DaldaZa.Tests
             File.WriteAllText(file, "These are notes, not a contact list.");
             MainWindow.Run(() =>
             {
-                using (frmMain form = Open())
+                using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
                     using (var d = new FileDialogs(DialogResult.No, file))
@@ -227,19 +227,6 @@ namespace DaldaZa.Tests
                     Assert.False((bool)MainWindow.Call(form, "AddNewContact", new ResultItemEventArgs { Company = Companies[0], Address1 = "1 Main St", Tel = "555-0101" }));
                 }
             });
-        }
-
-        /// <summary>
-        /// Opens the main window as MainWindow.Open does. Under the test host Application.StartupPath is the
-        /// host's folder, so the window is pointed at the list database template beside the tests, where
-        /// the program finds it beside its own exe.
-        /// </summary>
-        private static frmMain Open()
-        {
-            frmMain form = MainWindow.Open();
-            typeof(frmMain).GetField("dbSource", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(form, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ContactListDB.sdf"));
-            return form;
         }
 
         /// <summary>Starts a new list (a new duplicate database, as the user would) and adds three contacts to it.</summary>

@@ -59,6 +59,9 @@ namespace DaldaZa.Tests
             var form = new frmMain("", ENUMAppEdition.GoogleMapsContactExtractor_Demo);
             form.Show();
             Pump(500);
+            // Application.StartupPath is the test host's folder: the list database template is beside the tests.
+            form.GetType().GetField("dbSource", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(form, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ContactListDB.sdf"));
             return form;
         }
 

@@ -267,7 +267,6 @@ namespace DaldaZa.Tests
                         {
                             settingFile = MainWindow.Field<string>(form, "settingFileName");
                             saved = File.ReadAllBytes(settingFile);
-                            typeof(frmMain).GetField("dbSource", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ContactListDB.sdf"));
                             settings["CountryRegionAndCitiesConnectionString"] = ((string)settings["CountryRegionAndCitiesConnectionString"]).Replace(Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
                             AppSettings setting = Setting(form);
                             setting.GoogleMapsAPIKey = "user-key";

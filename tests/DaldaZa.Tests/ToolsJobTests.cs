@@ -344,9 +344,6 @@ namespace DaldaZa.Tests
                     using (frmMain form = MainWindow.Open())
                     using (Dialogs d = new Dialogs())
                     {
-                        // The test host's start-up folder is not the program's: the template database is beside the tests.
-                        form.GetType().GetField("dbSource", BindingFlags.Instance | BindingFlags.NonPublic)
-                            .SetValue(form, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ContactListDB.sdf"));
                         MainWindow.Call(form, "LoadProfile", profile);
                         Assert.Equal(5, MainWindow.Field<System.Data.DataSet>(form, "dataSetEmailList").Tables[0].Rows.Count);
                         GridView view = MainWindow.Field<GridView>(form, "gridViewEmailList");
