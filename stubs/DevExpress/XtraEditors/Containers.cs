@@ -25,6 +25,17 @@ namespace DevExpress.XtraEditors
     /// <summary>A list of lines with multiple selection.</summary>
     public class ImageListBoxControl : ListBox, ISupportInitialize
     {
+        /// <summary>Setting it selects that item alone, also when many items may be selected.</summary>
+        public new int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                ClearSelected();
+                base.SelectedIndex = value;
+            }
+        }
+
         public void SelectAll()
         {
             for (int i = 0; i < Items.Count; i++)
@@ -50,13 +61,13 @@ namespace DevExpress.XtraEditors
     {
         private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         private int splitterPosition = -1;
-        private bool applying;
+        private bool dragging;
 
         public SplitContainerControl()
         {
             SplitterMoved += (sender, e) =>
             {
-                if (!applying)
+                if (dragging)
                 {
                     splitterPosition = FixedSize;
                 }
@@ -114,6 +125,19 @@ namespace DevExpress.XtraEditors
             ApplySplitterPosition();
         }
 
+        // A resize or a layout moves the splitter too: only the user's drags change SplitterPosition.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            dragging = true;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            dragging = false;
+        }
+
         private void ApplySplitterPosition()
         {
             if (splitterPosition < 0 || Length <= Panel1MinSize + Panel2MinSize + SplitterWidth)
@@ -124,9 +148,7 @@ namespace DevExpress.XtraEditors
             distance = Math.Max(Panel1MinSize, Math.Min(Length - Panel2MinSize - SplitterWidth, distance));
             if (distance != SplitterDistance)
             {
-                applying = true;
                 SplitterDistance = distance;
-                applying = false;
             }
         }
     }
