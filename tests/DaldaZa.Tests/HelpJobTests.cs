@@ -245,7 +245,7 @@ namespace DaldaZa.Tests
                             using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
                             {
                                 string requestLine = reader.ReadLine();
-                                while (reader.ReadLine() != "")
+                                while (!string.IsNullOrEmpty(reader.ReadLine()))
                                 {
                                 }
                                 byte[] body = Encoding.UTF8.GetBytes(answer(requestLine));

@@ -19,6 +19,9 @@ namespace DaldaZa.Tests
 
         static MainWindow()
         {
+            // Mono's file dialog opens in the folder it last used, and hangs when that folder is gone: each run
+            // starts it afresh in the tests' own home folder (tests.runsettings).
+            System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/mwf_config"));
             // The window asks an outside address for promotions as it opens: in tests such requests end at a
             // closed port of this machine, and only 127.0.0.1 is reached directly.
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9/", true);

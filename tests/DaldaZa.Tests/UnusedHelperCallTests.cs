@@ -40,13 +40,19 @@ namespace DaldaZa.Tests
         [Fact]
         public void GetSelectColoumnNameGivesTheGridFieldOfTheComboCaption()
         {
-            var combo = new ComboBoxEdit();
-            combo.Properties.Items.AddRange(Enumerable.Range(0, 20).Select(i => "caption " + i).ToArray());
-            var names = new GetColumnsNames();
-            combo.SelectedIndex = 0;
-            Assert.Equal("Company", names.GetSelectColoumnName(combo));
-            combo.SelectedIndex = 18;
-            Assert.Equal("BusinessHours", names.GetSelectColoumnName(combo));
+            // A control belongs on the UI thread: under Mono, one made on a test thread ties that thread to the display.
+            MainWindow.Run(() =>
+            {
+                using (var combo = new ComboBoxEdit())
+                {
+                    combo.Properties.Items.AddRange(Enumerable.Range(0, 20).Select(i => "caption " + i).ToArray());
+                    var names = new GetColumnsNames();
+                    combo.SelectedIndex = 0;
+                    Assert.Equal("Company", names.GetSelectColoumnName(combo));
+                    combo.SelectedIndex = 18;
+                    Assert.Equal("BusinessHours", names.GetSelectColoumnName(combo));
+                }
+            });
         }
 
         [Fact]
