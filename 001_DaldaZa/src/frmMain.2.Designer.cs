@@ -250,6 +250,7 @@ namespace DaldaZa
                 iStatusTotalContacts.Visibility = BarItemVisibility.Always;
                 iStatusProgressBar.Visibility = BarItemVisibility.Always;
                 UnEnableAllMenuItemsBridge();
+                CancelJob = false;
 
                 BackgroundWorker BackgroundWorkerSearchForDuplicated = new BackgroundWorker();
                 BackgroundWorkerSearchForDuplicated.WorkerReportsProgress = true;

@@ -30,6 +30,13 @@ namespace DaldaZa.Tests
         {
             WithList((form, view, d) =>
             {
+                // A search that has ended (here reaching no server) leaves its stop flag set behind it.
+                MainWindow.Field<MemoEdit>(form, "memoKeywordList").Text = "plumber";
+                MainWindow.Field<MemoEdit>(form, "txtLocation").Text = "Paris";
+                MainWindow.Call(form, "btnstart_ItemClick", null, null);
+                Wait(() => !MainWindow.Field<bool>(form, "jobInProgress"));
+                d.Seen.Clear();
+
                 // E-mail duplicates among all rows: row 2 repeats row 0; answered No, nothing is deleted.
                 d.Configure = dialog => Choose(dialog, "comboBoxEditColumn", 15);
                 d.Answer = DialogResult.No;
