@@ -82,6 +82,13 @@ namespace DaldaZa
             {
                 return result;
             }
+            finally
+            {
+                if (webResponse != null)
+                {
+                    webResponse.Close();
+                }
+            }
         }
     }
 }

@@ -27,8 +27,12 @@ namespace DaldaZa.Tests
                 settings["GoogleMapsApiBaseUrl"] = "http://127.0.0.1:" + port;
                 try
                 {
-                    Assert.Equal(new[] { "40.7484", "-73.9854" }, GoogleGeocode.getLatLng("350 5th Ave, New York"));
                     Assert.Equal(new[] { "0", "0" }, GoogleGeocode.getLatLng("Nowhere Town"));
+                    // Each call gives back its connection, so calls after the first two get their answer too.
+                    for (int call = 0; call < 3; call++)
+                    {
+                        Assert.Equal(new[] { "40.7484", "-73.9854" }, GoogleGeocode.getLatLng("350 5th Ave, New York"));
+                    }
                 }
                 finally
                 {
