@@ -102,7 +102,7 @@ namespace DaldaZa.Tests
             MainWindow.Run(() =>
             {
                 using (frmMain form = MainWindow.Open())
-                using (var d = new FileDialogs(DialogResult.No, first, second, "\"" + first + "\" \"" + second + "\""))
+                using (var d = new FileDialogs(DialogResult.No, first, second, first, "\"" + second + "\""))
                 {
                     NewListOfThree(form);
                     MainWindow.Call(form, "SaveFile", true);
@@ -110,10 +110,14 @@ namespace DaldaZa.Tests
                     AddContact(form, "Delta Dental", "4 Elm St", "555-0104", "desk@delta.test");
                     MainWindow.Call(form, "SaveFile", true);
                     MainWindow.Call(form, "iFileNew_ItemClick", null, null);
+                    MainWindow.Call(form, "iOpenFile_ItemClick", null, null);
                     MainWindow.Call(form, "iToolsMergeContactsList_ItemClick", null, null);
                     WaitFor(d, "Import completed");
                     Assert.Equal(Companies.Concat(new[] { "Delta Dental" }), Column(form, "Company"));
                     Assert.All(Column(form, "BusinessHours"), hours => Assert.Equal("Mon-Fri 8-17", hours));
+                    DataGridView shown = MainWindow.Field<DataGridView>(form, "gridControlEmailList");
+                    int company = shown.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Company").Index;
+                    Assert.Equal(Column(form, "Company"), shown.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells[company].Value)));
                 }
             });
         }

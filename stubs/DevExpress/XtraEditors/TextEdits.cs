@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A multi-line text editor.</summary>
+    /// <summary>A multi-line text editor; Enter types a new line, whatever dialog it sits in.</summary>
     public class MemoEdit : TextEdit
     {
         private readonly RepositoryItemMemoEdit properties = new RepositoryItemMemoEdit();
@@ -36,6 +36,7 @@ namespace DevExpress.XtraEditors
         public MemoEdit()
         {
             Multiline = true;
+            AcceptsReturn = true;
             ScrollBars = ScrollBars.Vertical;
         }
 
