@@ -116,7 +116,10 @@ namespace QUARITIX.HttpLibrary
                 // Adds Accept-Encoding: gzip and unpacks gzip bodies transparently; deflate is not
                 // requested.
                 httpWebRequest.AutomaticDecompression = DecompressionMethods.GZip;
-                referer = httpWebRequest.Address.Authority;
+                if (String.IsNullOrEmpty(referer))
+                {
+                    referer = httpWebRequest.Address.Authority;
+                }
                 if (cookies != null)
                 {
                     httpWebRequest.CookieContainer = cookies;
@@ -126,18 +129,17 @@ namespace QUARITIX.HttpLibrary
                     httpWebRequest.Referer = referer;
                 }
 
-                // With a proxy, credentials are set only when UseAuthentication is true and both
-                // Username and Password differ from the empty string; without a proxy, the current
-                // Windows user's credentials answer any server authentication challenge.
+                // With a proxy, the proxy's credentials are set only when UseAuthentication is true
+                // and both Username and Password differ from the empty string; without a proxy, the
+                // current Windows user's credentials answer any server authentication challenge.
                 if (proxy != null)
                 {
                     httpWebRequest.UserAgent = userAgent;
+                    WebProxy myProxy = new WebProxy(proxy.IpOrServerName, proxy.Port);
                     if (proxy.Username != string.Empty && proxy.Password != string.Empty && proxy.UseAuthentication == true)
                     {
-                        httpWebRequest.Credentials = new NetworkCredential(proxy.Username, proxy.Password);
-                        httpWebRequest.Proxy.Credentials = new NetworkCredential(proxy.Username, proxy.Password);
+                        myProxy.Credentials = new NetworkCredential(proxy.Username, proxy.Password);
                     }
-                    WebProxy myProxy = new WebProxy(proxy.IpOrServerName, proxy.Port);
                     httpWebRequest.Proxy = myProxy;
                 }
                 else
@@ -151,7 +153,7 @@ namespace QUARITIX.HttpLibrary
                 }
 
                 httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                string characterSet = httpWebResponse.CharacterSet.ToString();
+                string characterSet = httpWebResponse.CharacterSet;
                 string resultType = httpWebResponse.ContentType.ToString();
                 Encoding enc = Encoding.GetEncoding(theEncoding);
 
@@ -207,7 +209,10 @@ namespace QUARITIX.HttpLibrary
                	httpWebRequest.ReadWriteTimeout = timeout;
                 httpWebRequest.KeepAlive = true;
                 httpWebRequest.AllowAutoRedirect = followRedirects;
-                referer = httpWebRequest.Address.Authority;
+                if (String.IsNullOrEmpty(referer))
+                {
+                    referer = httpWebRequest.Address.Authority;
+                }
                 if (cookies != null)
                 {
                     httpWebRequest.CookieContainer = cookies;
@@ -220,9 +225,10 @@ namespace QUARITIX.HttpLibrary
                 if (proxy != null)
                 {
                     httpWebRequest.UserAgent = userAgent;
+                    httpWebRequest.Proxy = new WebProxy(proxy.IpOrServerName, proxy.Port);
                     if (proxy.Username != string.Empty && proxy.Password != string.Empty && proxy.UseAuthentication == true)
                     {
-                        httpWebRequest.Credentials = new NetworkCredential(proxy.Username, proxy.Password);
+                        httpWebRequest.Proxy.Credentials = new NetworkCredential(proxy.Username, proxy.Password);
                     }
                     else
                     {
@@ -230,8 +236,6 @@ namespace QUARITIX.HttpLibrary
                        // authentication; with no proxy, no credentials are set at all.
                        httpWebRequest.Credentials = CredentialCache.DefaultNetworkCredentials;
                     }
-
-                    httpWebRequest.Proxy = new WebProxy(proxy.IpOrServerName, proxy.Port);
                 }
 
                 if (!string.IsNullOrEmpty(userAgent))
@@ -240,16 +244,15 @@ namespace QUARITIX.HttpLibrary
                 }
 
                 httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                string characterSet = httpWebResponse.CharacterSet.ToString();
+                string characterSet = httpWebResponse.CharacterSet;
                 string resultType = httpWebResponse.ContentType.ToString();
                 // ISO-8859-1 maps each byte 0 to 255 to exactly one char and back, so decoding and
-                // re-encoding returns the body's bytes unchanged, e.g. 0xE9 to 'é' to 0xE9. A
-                // leading byte order mark is the exception, because the reader detects it and
-                // switches encoding.
+                // re-encoding returns the body's bytes unchanged, e.g. 0xE9 to 'é' to 0xE9. The
+                // reader does not look for a byte order mark, so one is kept as bytes too.
                 Encoding enc = Encoding.GetEncoding("ISO-8859-1");
 
 
-                using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), enc, true))
+                using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), enc, false))
                 {
                     string sResponse = streamReader.ReadToEnd();
 
@@ -441,7 +444,11 @@ namespace QUARITIX.HttpLibrary
                 }
 
                 httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                return Bitmap.FromStream(httpWebResponse.GetResponseStream());
+                // The image reads its stream for as long as it lives, so it gets a copy of the body
+                // that stays open after the response is closed.
+                MemoryStream body = new MemoryStream();
+                httpWebResponse.GetResponseStream().CopyTo(body);
+                return Bitmap.FromStream(body);
             }
             catch (Exception)
             {
