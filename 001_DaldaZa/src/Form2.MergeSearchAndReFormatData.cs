@@ -146,7 +146,7 @@ namespace DaldaZa
             List<String> filesToMerge = new List<string>();
             filesToMerge = (List<string>)e.Argument;
 
-            imageListBoxControlLog.Items.Clear();
+            Invoke(new MethodInvoker(imageListBoxControlLog.Items.Clear));
             WriteLogLine(string.Format(Properties.Resources.TotalFilesToMerge, filesToMerge.Count));
             totalContactLoaded = 0;
             // Merge Files

@@ -370,8 +370,7 @@ namespace DaldaZa
             try
             {
                 SaveFileDialog1.Filter = DaldaZa.Properties.Resources.TextFileExt;
-                SaveFileDialog1.ShowDialog(this);
-                if (SaveFileDialog1.FileName == "")
+                if (SaveFileDialog1.ShowDialog(this) != DialogResult.OK || SaveFileDialog1.FileName == "")
                     return ;
 
                 // OpenMode.Output creates the file or empties an existing one.
@@ -454,8 +453,12 @@ namespace DaldaZa
             {
                 if (MessageBox.Show(this, "Sorry, but you need to provide YOUR GOOGLE MAPS API Key. Please create one, Its' free. To learn how to get an API key or To enter your API key click the yes button. Operation aborded.", "Google Maps API Key is required", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    // Yes opens the search settings and the start then continues. Only No aborts.
+                    // Yes opens the search settings, and the start continues once a key is given.
                     this.iSearchSettings_ItemClick(null, null);
+                    if (string.IsNullOrEmpty(mySetting.GoogleMapsAPIKey))
+                    {
+                        return;
+                    }
                 }
                 else
                 {

@@ -201,12 +201,18 @@ namespace DaldaZa
             iStatusProgressBar.EditValue = 0;
             iStatusProgressBar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 
-            // Result is read only when the job was not cancelled, because reading it after
-            // cancellation throws.
+            // Result is read only when the job was neither cancelled nor failed, because reading
+            // it then throws.
             if (e.Cancelled)
             {
                 ShowMessage(Properties.Resources.JobCancelled, Properties.Resources.JobStopedTile, MessageBoxButtons.OK,
                                                                MessageBoxIcon.Warning,
+                                                               MessageBoxDefaultButton.Button1);
+            }
+            else if (e.Error != null)
+            {
+                ShowMessage(e.Error.Message, Properties.Resources.Error, MessageBoxButtons.OK,
+                                                               MessageBoxIcon.Error,
                                                                MessageBoxDefaultButton.Button1);
             }
             else

@@ -25,143 +25,152 @@ namespace DaldaZa
             if (mySetting.useExportOptions)
             {
                 if (mySetting.ExportCompanyName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCompany).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCompany).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportAddress)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colAddress).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colAddress).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportAddress2)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colAddress2).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colAddress2).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportBuildingName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colBuildingName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colBuildingName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportCounty)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCounty).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCounty).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportCity)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCity).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCity).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportZipCode)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colZip).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colZip).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportStateProvince)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colState).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colState).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportCountry)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCountry).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCountry).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportTelephone)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTelephone1).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTelephone1).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportPhoneExt)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPhoneExt).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPhoneExt).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportTelephone2)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTelephone2).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTelephone2).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportPhoneTollFree)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFreePhone).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFreePhone).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportFax)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFax).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFax).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportMobile)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMobile).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMobile).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportEmail)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnEmailAddress).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnEmailAddress).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportWebSite)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnURL).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnURL).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportContactName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colContactName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colContactName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportContactTitle)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTitle).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTitle).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportFirstName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFirstName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFirstName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportLastName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLastName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLastName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportDepartment)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colDepartment).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colDepartment).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportClassification)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnGroup).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnGroup).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportServiceOrProduct)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colServiceOrProductDescription).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colServiceOrProductDescription).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportDateAdd)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnDateAdd).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnDateAdd).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportFoundationDate)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFoundationDate).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFoundationDate).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportFoundationYear)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFoundationYear).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFoundationYear).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportMarketingResponsablename)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMarketingResponsableName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMarketingResponsableName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportOwnerName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colOwnerName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colOwnerName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportOwnerEmail)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colOwnerEmail).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colOwnerEmail).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportPresidentName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPresidentName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPresidentName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportPresidentEmail)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPresidentEmail).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPresidentEmail).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportVPName)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colVicePresidentName).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colVicePresidentName).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportVPEmail)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colVPEmail).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colVPEmail).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportSource)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnSource).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnSource).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportNoteAbout)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colNoteAboutContact).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colNoteAboutContact).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportBusinessHours)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colBusinessHours).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colBusinessHours).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportSearchKeyword)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colSearchKeywordUsed).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colSearchKeywordUsed).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportSearchLocation)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colSearchLocation).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colSearchLocation).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportLatidude)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLatitude).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLatitude).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportLongitude)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLongitude).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLongitude).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportMapURL)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMap).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMap).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportRecodrId)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colRecordId).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colRecordId).Replace(separator, " "), quote) + quote + separator);
                 if (mySetting.ExportRating)
-                    newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colRating).Replace(separator, " ") + quote + separator);
+                    newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colRating).Replace(separator, " "), quote) + quote + separator);
             }
             else
             {
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCompany).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colAddress).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colAddress2).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colBuildingName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCounty).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCity).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colZip).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colState).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colCountry).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTelephone1).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPhoneExt).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTelephone2).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFreePhone).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFax).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMobile).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnEmailAddress).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnURL).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colContactName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colTitle).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFirstName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLastName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colDepartment).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnGroup).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colServiceOrProductDescription).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnDateAdd).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFoundationDate).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colFoundationYear).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMarketingResponsableName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colOwnerName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colOwnerEmail).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPresidentName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colPresidentEmail).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colVicePresidentName).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colVPEmail).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colColumnSource).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colNoteAboutContact).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colBusinessHours).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colSearchKeywordUsed).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colSearchLocation).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLatitude).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colLongitude).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colMap).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colRecordId).Replace(separator, " ") + quote + separator);
-                newLine.Append(quote + gridViewEmailList.GetRowCellDisplayText(row, colRating).Replace(separator, " ") + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCompany).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colAddress).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colAddress2).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colBuildingName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCounty).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCity).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colZip).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colState).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colCountry).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTelephone1).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPhoneExt).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTelephone2).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFreePhone).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFax).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMobile).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnEmailAddress).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnURL).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colContactName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colTitle).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFirstName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLastName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colDepartment).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnGroup).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colServiceOrProductDescription).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnDateAdd).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFoundationDate).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colFoundationYear).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMarketingResponsableName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colOwnerName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colOwnerEmail).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPresidentName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colPresidentEmail).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colVicePresidentName).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colVPEmail).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colColumnSource).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colNoteAboutContact).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colBusinessHours).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colSearchKeywordUsed).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colSearchLocation).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLatitude).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colLongitude).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colMap).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colRecordId).Replace(separator, " "), quote) + quote + separator);
+                newLine.Append(quote + EscapeQuote(gridViewEmailList.GetRowCellDisplayText(row, colRating).Replace(separator, " "), quote) + quote + separator);
             }
 
             return newLine.ToString();
+        }
+
+        /// <summary>
+        /// Doubles each quote inside a field, as CSV escapes it, so the field keeps its quotes;
+        /// without a quote the text is unchanged.
+        /// </summary>
+        private static string EscapeQuote(string text, string quote)
+        {
+            return string.IsNullOrEmpty(quote) ? text : text.Replace(quote, quote + quote);
         }
 
         private void iSaveXLS_ItemClick(object sender, ItemClickEventArgs e)
@@ -289,7 +298,15 @@ namespace DaldaZa
             this.CancelJob = false;
             
             iStatusTotalContacts.Caption = Properties.Resources.Ready;
-            if (this.gridViewEmailList.SelectedRowsCount > 0)
+            if (e.Cancelled)
+            {
+                this.ShowMessage(Properties.Resources.JobCancelled, Properties.Resources.JobStopedTile, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
+            else if (e.Error != null)
+            {
+                this.ShowMessage(e.Error.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            else if (this.gridViewEmailList.SelectedRowsCount > 0)
             {
                 if (this.ShowMessage(string.Format(Properties.Resources.TotalDuplicatesEmailsFound, this.gridViewEmailList.SelectedRowsCount.ToString()), Properties.Resources.TotalDuplicatesFoundTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
@@ -308,7 +325,7 @@ namespace DaldaZa
         {
             if (theGridControl.InvokeRequired)
             {
-                theGridControl.BeginInvoke(new SelectOrUnselectGridviewRowDeledate(SelectOrUnselectGridviewRow), new object[] { theGridControl, theGridview, row, select });
+                theGridControl.Invoke(new SelectOrUnselectGridviewRowDeledate(SelectOrUnselectGridviewRow), new object[] { theGridControl, theGridview, row, select });
                 return;
             }
 

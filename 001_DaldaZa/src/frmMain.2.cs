@@ -806,13 +806,11 @@ MessageBoxIcon.Warning);
                     {
                         if (fileTitle == "")
                         {
-                            SaveFile(true);
-                            return true;
+                            return SaveFile(true);
                         }
                         else
                         {
-                            SaveFile(false);
-                            return true;
+                            return SaveFile(false);
                         }
                     }
                 }

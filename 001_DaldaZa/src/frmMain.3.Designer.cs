@@ -88,9 +88,10 @@ namespace DaldaZa
                             {
                                 sqlCeCommand.Parameters.Clear();
                                 string rowCellDisplayText = this.gridViewEmailList.GetRowCellDisplayText(num, this.colCompany);
-                                sqlCeCommand.CommandText = "DELETE FROM Contacts WHERE OrganizationName=@organisation";
+                                sqlCeCommand.CommandText = "DELETE FROM Contacts WHERE OrganizationName=@organisation AND Address=@address";
                                 sqlCeCommand.Parameters.Add("organisation", rowCellDisplayText);
-                                sqlCeCommand.ExecuteReader(CommandBehavior.SingleRow);
+                                sqlCeCommand.Parameters.Add("address", this.gridViewEmailList.GetRowCellDisplayText(num, this.colAddress));
+                                sqlCeCommand.ExecuteReader(CommandBehavior.SingleRow).Close();
                             }
                             catch
                             {

@@ -572,9 +572,9 @@ namespace DaldaZa
                 {
                     try
                     {
-                        // A password that fails to decrypt leaves Password unset, and the proxy is
-                        // still used.
-                        var s = QUARITIXStringAndFileCrypto.Decrypt(mySetting.ProxyServers[randomIndex].Password, DaldaZa.Properties.Settings.Default.SettingsPasswordPass);
+                        // The list holds each server's password as SetProxyServerIfEnable
+                        // decrypted it.
+                        var s = proxyServers[randomIndex].Password;
                         
                         proxy.Password = s;
                     }
@@ -582,8 +582,8 @@ namespace DaldaZa
                     {
                     }
                 }
-                // The timeout is stored in seconds and used in milliseconds, so 30 becomes 30000.
-                proxy.TimeOut = proxyServers[randomIndex].TimeOut*1000; // milliseconds
+                // The list already holds the timeout in milliseconds.
+                proxy.TimeOut = proxyServers[randomIndex].TimeOut; // milliseconds
                 proxy.UseAuthentication = proxyServers[randomIndex].UseAuthentication;
                 WriteLogLine("Using Proxy server...http://" + proxy.IpOrServerName + ":" +
                              proxy.Port + "/");
@@ -696,6 +696,12 @@ namespace DaldaZa
                     }
                 }
 
+                // A failed or cancelled download leaves no list to test.
+                if (proxyServers == null)
+                {
+                    return;
+                }
+
                 if (checkEditTestProxytServer.Checked)
                 {
                     ProxyServerTester();
@@ -752,8 +758,11 @@ namespace DaldaZa
                     p.IpOrServerName = server.ProxyServerName;
                     // A port that is not a number throws here and stops the whole setup.
                     p.Port = int.Parse(server.Port);
-                    int t = 30;
-                    int.TryParse(server.TimeOut, out t);
+                    int t;
+                    if (!int.TryParse(server.TimeOut, out t))
+                    {
+                        t = 30;
+                    }
                     p.TimeOut = t*1000;
                     if (server.RequiredAuthentication)
                     {
@@ -886,8 +895,16 @@ namespace DaldaZa
             }
 
             // A proxy counts as working when a plain socket connection to its host and port
-            // succeeds. No request is sent through it.
-            cleanProxyList.Add(proxyServer);
+            // succeeds. No request is sent through it. The tests run on several threads at once,
+            // and a cancelled run has already dropped the list.
+            var list = cleanProxyList;
+            if (list != null)
+            {
+                lock (list)
+                {
+                    list.Add(proxyServer);
+                }
+            }
             WriteLogLine("Tested:" + proxyString);
         }
     }

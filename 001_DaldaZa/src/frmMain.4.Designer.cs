@@ -200,7 +200,7 @@ namespace DaldaZa
                                     newRow["PriceLevel"] = address.PriceLevel;
                                     newRow["TotalRating"] = address.TotalRating;
                                     this.dataSetEmailList.Tables[0].Rows.Add(newRow);
-                                    if (iTot == 500)
+                                    if (iTot >= 500)
                                     {
                                         this.Invoke(new UpdateBarEditItemDelegate(this.UpdateBarEditItemObject), new object[] { this.iStatusProgressBar, (contactLoaded * 100) / nItem });
                                         this.Invoke(new UpdateUIDelegate(this.UpdateControlText), new object[] { this.iStatusTotalContacts, string.Format(Properties.Resources.TotalContactLoaded, contactLoaded.ToString()) });
@@ -351,6 +351,7 @@ namespace DaldaZa
                         if ((this.ShowMessage(Properties.Resources.SaveBeforeExit, Properties.Resources.SaveBeforeExitTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) && !this.saveTheList())
                         {
                             e.Cancel = true;
+                            return;
                         }
                     }
                     this.SaveSettingBeforeExit();
@@ -442,13 +443,12 @@ namespace DaldaZa
                     case DialogResult.Yes:
                         if (this.fileTitle == "")
                         {
-                            this.SaveFile(true);
+                            return this.SaveFile(true);
                         }
                         else
                         {
-                            this.SaveFile(false);
+                            return this.SaveFile(false);
                         }
-                        return true;
 
                     case DialogResult.Cancel:
                         return false;

@@ -123,7 +123,8 @@ namespace DaldaZa
                 if (location == "")
                 {
                     // The dialog appears only while the setting allows it. In both branches, "do
-                    // not show again" is saved. Only Cancel asks the UI to stop the jobs.
+                    // not show again" is saved. Only Cancel asks the UI to stop the jobs, and the
+                    // search ends there.
                     if (mySetting.ShowRequiredLocationAgain)
                     {
                         var ff = new dlgLocationMSG();
@@ -139,6 +140,7 @@ namespace DaldaZa
                             }
 
                             this.Invoke(new StopJobsDelegate(StopJobs), false, true,false);
+                            return;
                         }
                         else
                         {
@@ -235,16 +237,17 @@ namespace DaldaZa
                                     char split = char.Parse(mySetting.KeywordSplitter);
                                     string[] linesplited = line.Trim().Split(split);
                                     string keywo="";
-                                    // An index past the last field is reset to 0 in the shared
-                                    // setting, which also affects later lines. For example, index
-                                    // 2 on "a;b" becomes 0.
-                                    if ((mySetting.KeywordSearchIndex + 1) > linesplited.Length)
+                                    // An index past the last field gives 0 for this line only;
+                                    // the setting keeps its value for later lines. For example,
+                                    // index 2 on "a;b" gives 0.
+                                    int keywordIndex = mySetting.KeywordSearchIndex;
+                                    if ((keywordIndex + 1) > linesplited.Length)
                                     {
-                                        mySetting.KeywordSearchIndex = 0;
+                                        keywordIndex = 0;
                                     }
-                                    if (mySetting.KeywordSearchIndex > linesplited.Length)
+                                    if (keywordIndex > linesplited.Length)
                                     {
-                                        mySetting.KeywordSearchIndex = 1;
+                                        keywordIndex = 1;
                                     }
                                     // A line with a single field is used whole and keeps an empty
                                     // record id.
@@ -254,7 +257,7 @@ namespace DaldaZa
                                     }
                                     else
                                     {
-                                        keywo = linesplited[mySetting.KeywordSearchIndex];
+                                        keywo = linesplited[keywordIndex];
                                         // KeywordRecordId is not range-checked. An index past the
                                         // last field throws and lands in the catch below.
                                         KeywordRecordId = linesplited[mySetting.KeywordRecordId];
@@ -503,6 +506,7 @@ namespace DaldaZa
                             }
 
                             this.Invoke(new StopJobsDelegate(StopJobs), false, true,false);
+                            return;
                         }
                         else
                         {
@@ -606,13 +610,14 @@ namespace DaldaZa
                                     char split = char.Parse(mySetting.KeywordSplitter);
                                     string[] linesplited = line.Trim().Split(split);
                                     string keywo = "";
-                                    if ((mySetting.KeywordSearchIndex + 1) > linesplited.Length)
+                                    int keywordIndex = mySetting.KeywordSearchIndex;
+                                    if ((keywordIndex + 1) > linesplited.Length)
                                     {
-                                        mySetting.KeywordSearchIndex = 0;
+                                        keywordIndex = 0;
                                     }
-                                    if (mySetting.KeywordSearchIndex > linesplited.Length)
+                                    if (keywordIndex > linesplited.Length)
                                     {
-                                        mySetting.KeywordSearchIndex = 1;
+                                        keywordIndex = 1;
                                     }
                                     if (linesplited.Length == 1)
                                     {
@@ -620,7 +625,7 @@ namespace DaldaZa
                                     }
                                     else
                                     {
-                                        keywo = linesplited[mySetting.KeywordSearchIndex];
+                                        keywo = linesplited[keywordIndex];
                                         KeywordRecordId = linesplited[mySetting.KeywordRecordId];
                                     }
 
@@ -832,7 +837,7 @@ namespace DaldaZa
             }
             else
             {
-                this.Invoke(new SearchGoogleMapPagesDelegate(SearchBinMapPages), CC, UserAgent, URL, TotalNumberOfContactToBeGet, searchWithProximity, proxy, delayTime, searchEmail, endpage, IsStandardWithGoogleMaps, IsStandardWithGoogleMaps, searchLanguage, browserName);
+                this.Invoke(new SearchGoogleMapPagesDelegate(SearchBinMapPages), CC, UserAgent, URL, TotalNumberOfContactToBeGet, searchWithProximity, proxy, delayTime, searchEmail, endpage, IsStandardWithGoogleMaps, IsStandardWithGoogleMaps2, searchLanguage, browserName);
             }
         }
 

@@ -394,7 +394,7 @@ namespace DaldaZa
                                     newcontact.Category = category.Trim();
                                     if (!string.IsNullOrEmpty(newcontact.Category) && newcontact.Category.StartsWith(","))
                                     {
-                                        newcontact.Category = newcontact.Category.Substring(1);
+                                        newcontact.Category = newcontact.Category.Substring(1).Trim();
                                     }
                                 }
                                 if (detailsPlace.opening_hours != null && detailsPlace.opening_hours.weekday_text != null)
@@ -561,7 +561,7 @@ namespace DaldaZa
                 }
             }
             // Reached only after the catch above has logged an exception from the loop.
-            return true;
+            return false;
         }
     }
 }

@@ -555,6 +555,7 @@ namespace DaldaZa
 				catch (Exception ex)
 				{
                     this.WriteLogLine("Error= " + ex.Message + "Job aborded......please inform Brightline Software about that issue.");
+                    return false;
 				}
 				finally
 				{
@@ -575,7 +576,7 @@ namespace DaldaZa
 							}
 						}
 						Application.DoEvents();
-						this.browserIsRunning = true;
+						this.browserIsRunning = false;
 					}
 					Process currentProcess = Process.GetCurrentProcess();
 					try

@@ -374,10 +374,8 @@ namespace DaldaZa
                                             if (this.countrySelected.ToLower().Contains("usa"))
                                             {
                                                 // A digit in the second field is taken to mean a
-                                                // street or suite part, which moves City one field
-                                                // right. In both branches, State, Country and
-                                                // ZipCode are set again from the third field
-                                                // afterwards.
+                                                // street or suite part, which moves City, State,
+                                                // Country and ZipCode one field right.
                                                 if (addressFields[1].Contains("0") || addressFields[1].Contains("1") || addressFields[1].Contains("2") || addressFields[1].Contains("3") || addressFields[1].Contains("4") || addressFields[1].Contains("5") || addressFields[1].Contains("6") || addressFields[1].Contains("7") || addressFields[1].Contains("8") || addressFields[1].Contains("9"))
                                                 {
                                                     e.City = addressFields[2].Trim();
@@ -391,15 +389,11 @@ namespace DaldaZa
                                                     e.Country = "United States";
                                                     e.ZipCode = addressFields[2].Trim().Substring(2);
                                                 }
-                                                e.State = addressFields[2].Trim().Substring(0, 2);
-                                                e.Country = "United States";
-                                                e.ZipCode = addressFields[2].Trim().Substring(2);
                                             }
                                             else if (this.countrySelected.ToLower().Contains("canada"))
                                             {
-                                                // City depends on the digit test, but State and
-                                                // ZipCode end up taken from the fourth field
-                                                // whichever branch runs.
+                                                // The digit test moves City, State and ZipCode one
+                                                // field right, as for USA.
                                                 if (addressFields[1].Contains("0") || addressFields[1].Contains("1") || addressFields[1].Contains("2") || addressFields[1].Contains("3") || addressFields[1].Contains("4") || addressFields[1].Contains("5") || addressFields[1].Contains("6") || addressFields[1].Contains("7") || addressFields[1].Contains("8") || addressFields[1].Contains("9"))
                                                 {
                                                     e.City = addressFields[2].Trim();
@@ -413,8 +407,6 @@ namespace DaldaZa
                                                     e.Country = "Canada";
                                                     e.ZipCode = addressFields[2].Trim().Substring(2);
                                                 }
-                                                e.State = addressFields[3].Trim().Substring(0, 2);
-                                                e.ZipCode = addressFields[3].Trim().Substring(2);
                                                 this.ApplyUSAAddressFilter(ref e);
                                                 e.Country = "Canada";
                                             }

@@ -231,8 +231,9 @@ namespace DaldaZa
                     url = string.Format(googleMAPURL, location);
                 else
                     url = string.Format(googleMAPURL, location, startPage);
-                if (!urlList.ContainsValue(url))
-                    urlList.Add(urlList.Keys.Count, url + ";" + url + ";" + keyword + ";" + location + ";" + recordId);
+                string entry = url + ";" + url + ";" + keyword + ";" + location + ";" + recordId;
+                if (!urlList.ContainsValue(entry))
+                    urlList.Add(urlList.Keys.Count, entry);
             }
             catch
             { }
@@ -718,19 +719,19 @@ namespace DaldaZa
                     req.Timeout = 45000;
                 if (mySetting.UseProxyServer)
                 {
-                    // Credentials are set only when user name and password are non-empty and auth
-                    // is required. The stored password is decrypted here.
+                    // The proxy's credentials are set only when user name and password are
+                    // non-empty and auth is required. The stored password is decrypted here.
+                    req.Proxy = new WebProxy(mySetting.ProxyServerName, mySetting.ProxyServerPort);
                     if (mySetting.ProxyServerPassword != string.Empty && mySetting.ProxyServerUserName != string.Empty && mySetting.ProxyServerRequiredAuth)
                     {
                         newProxy = true;
                         string thePassword = QUARITIXStringAndFileCrypto.Decrypt(mySetting.ProxyServerPassword, "YOUR_PROXY_PASSWORD_KEY");
-                        req.Credentials = new System.Net.NetworkCredential(mySetting.ProxyServerUserName, thePassword);
+                        req.Proxy.Credentials = new System.Net.NetworkCredential(mySetting.ProxyServerUserName, thePassword);
                         // newProxy is true only while decrypting and building the credential, so
                         // the proxy warning appears only if one of those steps throws.
                         newProxy = false;
                     }
                     else req.Credentials = CredentialCache.DefaultCredentials;
-                    req.Proxy = new WebProxy(mySetting.ProxyServerName, mySetting.ProxyServerPort);
                 }
                 req.KeepAlive = true;
                 res = (HttpWebResponse)req.GetResponse();
@@ -990,7 +991,7 @@ namespace DaldaZa
             // Select() with no filter returns every row of table 0, so this check scans the whole
             // table on each call.
             DataRow[] foundRows = (from e in dataSetEmailList.Tables[0].Select()
-                                   where e.ItemArray[17].ToString() == phone && e.ItemArray[17].ToString() == companyName
+                                   where e.ItemArray[17].ToString() == phone && e.ItemArray[8].ToString() == companyName
                                    select e).ToArray<DataRow>();
             if (foundRows.Any())
             {

@@ -247,7 +247,7 @@ namespace DaldaZa
 								contactItem.Website = nameNode.InnerText;
 								if (!string.IsNullOrEmpty(contactItem.Website) && !contactItem.Website.Contains("http"))
 								{
-									if (!contactItem.Website.Contains("http://www"))
+									if (!contactItem.Website.Contains("www"))
 									{
 										contactItem.Website = "http://www." + contactItem.Website;
 									}
@@ -516,9 +516,6 @@ namespace DaldaZa
 												contactItem.Country = "United States";
 												contactItem.ZipCode = addSubInfo11[2].Trim().Substring(2);
 											}
-											contactItem.State = addSubInfo11[2].Trim().Substring(0, 2);
-											contactItem.Country = "United States";
-											contactItem.ZipCode = addSubInfo11[2].Trim().Substring(2);
 										}
 										else if (SearchEngineList.Text.ToLower().Contains("canada"))
 										{
@@ -535,8 +532,6 @@ namespace DaldaZa
 												contactItem.Country = "Canada";
 												contactItem.ZipCode = addSubInfo11[2].Trim().Substring(2);
 											}
-											contactItem.State = addSubInfo11[3].Trim().Substring(0, 2);
-											contactItem.ZipCode = addSubInfo11[3].Trim().Substring(2);
 											ApplyUSAAddressFilter(ref contactItem);
 											contactItem.Country = "Canada";
 										}
@@ -576,7 +571,6 @@ namespace DaldaZa
 										contactItem.Country = cntryName;
 									}
 								}
-								sContact = null;
 								if (radioGroupOverWriteFoundGroups.SelectedIndex == 1 && txtGroup.Text.Trim() != string.Empty)
 								{
 									contactItem.Category = txtGroup.Text;
@@ -624,7 +618,8 @@ namespace DaldaZa
 								{
 									mapId = "0x" + GetContactItem(tbleRegex, ref sContact, 1, true).Replace("'", "").Replace("&amp;", "&").Trim();
 								}
-								if (string.IsNullOrEmpty(mapId))
+								sContact = null;
+								if (mapId == "0x")
 								{
 									mapId = "0x" + GetContactItem(website6, ref webSite1, 1, true).Replace("'", "").Replace("&amp;", "&").Trim();
 								}
@@ -702,7 +697,7 @@ namespace DaldaZa
 					}
 				}
 				TimeSpan remainingTime = DateTime.Now - start;
-				if (remainingTime.Minutes >= mySetting.MaximunMinutes)
+				if (remainingTime.TotalMinutes >= mySetting.MaximunMinutes)
 				{
 					CancelJob = true;
 					jobTimeOut = true;

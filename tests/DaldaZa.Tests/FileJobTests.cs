@@ -36,6 +36,13 @@ namespace DaldaZa.Tests
                     // The new list's duplicate database does not know the contacts of the old list.
                     AddContacts(form);
                     Assert.Equal(3, Grid(form).RowCount);
+                    // Yes to saving, then the save dialog cancelled: the list stays.
+                    using (var d = new FileDialogs(DialogResult.Yes))
+                    {
+                        MainWindow.Call(form, "iFileNew_ItemClick", null, null);
+                        Assert.Equal(2, d.Seen.Count);
+                    }
+                    Assert.Equal(3, Grid(form).RowCount);
                 }
             });
         }
@@ -49,6 +56,12 @@ namespace DaldaZa.Tests
                 using (frmMain form = MainWindow.Open())
                 {
                     NewListOfThree(form);
+                    // Yes to saving the untitled list, then the save dialog cancelled: no file is opened.
+                    using (var d = new FileDialogs(DialogResult.Yes))
+                    {
+                        MainWindow.Call(form, "iOpenFile_ItemClick", null, null);
+                        Assert.Equal(2, d.Seen.Count);
+                    }
                     using (new FileDialogs(DialogResult.No, file, file))
                     {
                         MainWindow.Call(form, "SaveFile", true);
@@ -143,10 +156,11 @@ namespace DaldaZa.Tests
                     }
                     Assert.Empty(Directory.GetFiles(folder));
 
+                    Grid(form).SetRowCellValue(0, "Address", "1 \"Main\" St");
                     string[] all = File.ReadAllLines(Export(form, folder, "all.csv", 1, EnumSavingOption.AllAddresses, false));
                     Assert.StartsWith("Company;Address;", all[0]);
                     Assert.Equal(Companies, all.Skip(1).Select(line => line.Split(';')[0].Trim('"')));
-                    Assert.StartsWith("\"Acme Plumbing\";\"1 Main St\";", all[1]);
+                    Assert.StartsWith("\"Acme Plumbing\";\"1 \"\"Main\"\" St\";", all[1]);
                     Assert.Equal(new[] { "info@acme.test", "hello@bravo.test" }, File.ReadAllLines(Export(form, folder, "all.txt", 1, EnumSavingOption.AllAddresses, true)));
                     XElement xml = XElement.Load(Export(form, folder, "all.xml", 2, EnumSavingOption.AllAddresses, false));
                     Assert.Equal(Companies, xml.Elements("EmailAddressTable").Select(row => (string)row.Element("Company")));
@@ -174,6 +188,14 @@ namespace DaldaZa.Tests
                     Assert.Equal(2, selected.Length);
                     Assert.StartsWith("\"Bravo Bakery\";", selected[1]);
                     Assert.Equal(new[] { "hello@bravo.test" }, File.ReadAllLines(Export(form, folder, "selected.txt", 1, EnumSavingOption.SelectedAddress, true)));
+
+                    // A file that cannot be written is reported as an error, not as saved.
+                    using (var d = new FileDialogs(DialogResult.OK))
+                    {
+                        MainWindow.Call(form, "ExportCVS", false, Path.Combine(folder, "missing", "all.csv"));
+                        WaitFor(d, "Error: ");
+                        Assert.DoesNotContain(d.Seen, s => s.Contains("File saved to"));
+                    }
                 }
             });
         }

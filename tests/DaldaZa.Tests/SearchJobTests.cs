@@ -114,6 +114,13 @@ namespace DaldaZa.Tests
                 Assert.Equal("(212) 555-0103", row["Telephone1"]);
                 Assert.EndsWith("/sites/empirepipe.example/", (string)row["URL"]);
                 Assert.Contains("10014", (string)row["Address2"]);
+
+                // A USA address of four parts with a suite in its second part.
+                Type(form, "restaurant", "Chicago");
+                StartAndWait(form);
+                row = Rows(form).Select("Company = 'Deep Dish Corner'").Single();
+                Assert.Equal("Chicago", row["City"]);
+                Assert.Equal("IL", row["State"]);
             });
         }
 
@@ -175,6 +182,17 @@ namespace DaldaZa.Tests
                 Assert.Equal(1, Setting(form).MaximumSearchPerKeyword);
                 Assert.True(Setting(form).enableMaximunSearchPerKeyword);
 
+                // Lines split into fields: a line of one field leaves the keyword field of the next line as set.
+                Setting(form).KeywordLIneSplitIsEnable = true;
+                Setting(form).KeywordSplitter = ";";
+                Setting(form).KeywordSearchIndex = 1;
+                Type(form, "lawyer\r\n9;dentist", "Chicago");
+                StartAndWait(form);
+                Assert.Equal(new[] { "dentist", "lawyer" }, Rows(form).Rows.Cast<DataRow>().Select(row => (string)row["SearchKeywordUsed"]).OrderBy(k => k).ToArray());
+                Assert.Equal(1, Setting(form).KeywordSearchIndex);
+                Setting(form).KeywordLIneSplitIsEnable = false;
+                Rows(form).Clear();
+
                 Setting(form).GoogleMapsAPIKey = "user-key";
                 Type(form, "dentist\r\nplumber", "Sydney");
                 StartAndWait(form);
@@ -218,6 +236,15 @@ namespace DaldaZa.Tests
                 StartAndWait(form);
                 Assert.Contains(Log(form), line => line.Contains("The keyword field cannot be empty"));
                 Assert.Equal(0, Rows(form).Rows.Count);
+
+                // An empty location, and Cancel in the dialog that asks for one.
+                Setting(form).ShowRequiredLocationAgain = true;
+                Type(form, "dentist", "");
+                using (MainWindow.AnswerDialogs(DialogResult.Cancel))
+                {
+                    StartAndWait(form);
+                }
+                Assert.DoesNotContain(Log(form), line => line.Contains("Searching for longitude and latitude"));
             });
         }
 

@@ -119,6 +119,19 @@ namespace DaldaZa.Tests
                 Assert.Equal(0, Contacts("WHERE OrganizationName = 'Dent Dentist'"));
                 Assert.Equal(2, Contacts(""));
                 Assert.Equal(2, d.Seen.Count);
+
+                // Two shops of one company: only the selected shop leaves the database.
+                MainWindow.Field<DrasaFen.AppSettings>(form, "mySetting").CheckForDuplicates = true;
+                foreach (string address in new[] { "7 Elm St", "8 Elm St" })
+                {
+                    Assert.True((bool)MainWindow.Call(form, "AddNewContact", new ResultItemEventArgs { Company = "Twin Shop", Address1 = address, Tel = "555-010" + address[0] }));
+                }
+                view.UnselectRow(0);
+                view.UnselectRow(1);
+                view.SelectRow(2);
+                MainWindow.Call(form, "gridViewEmailList_KeyDown", view, new KeyEventArgs(Keys.Delete));
+                Wait(() => view.RowCount == 3);
+                Assert.Equal(1, Contacts("WHERE OrganizationName = 'Twin Shop' AND Address = '8 Elm St'"));
             });
         }
 
