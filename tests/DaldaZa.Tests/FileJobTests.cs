@@ -345,8 +345,9 @@ namespace DaldaZa.Tests
 
         /// <summary>
         /// Answers the modal windows a file job opens while it is not disposed: a file dialog gets the next
-        /// of the given file names typed in and confirmed, the CSV options dialog is confirmed with its OK
-        /// button, and any other window is closed with the given answer. Each is recorded in Seen.
+        /// of the given file names typed in and confirmed (and is cancelled when none is left), the CSV
+        /// options dialog is confirmed with its OK button, and any other window is closed with the given
+        /// answer. Each is recorded in Seen.
         /// </summary>
         private sealed class FileDialogs : IDisposable
         {
@@ -382,6 +383,11 @@ namespace DaldaZa.Tests
                             {
                                 open.DialogResult = answer;
                             }
+                        }
+                        else if (fileName != null)
+                        {
+                            // A file dialog with no name left is cancelled on every tick until it closes.
+                            open.DialogResult = DialogResult.Cancel;
                         }
                     }
                 };
