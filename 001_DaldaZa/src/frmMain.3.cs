@@ -895,7 +895,7 @@ namespace DaldaZa
             }
 
             // A proxy counts as working when a plain socket connection to its host and port
-            // succeeds. No request is sent through it. The tests run on several threads at once,
+            // succeeds. No request is sent through it. The proxy tests run on several threads at once,
             // and a cancelled run has already dropped the list.
             var list = cleanProxyList;
             if (list != null)
