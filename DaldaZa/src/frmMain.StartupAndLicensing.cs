@@ -708,11 +708,11 @@ MessageBoxIcon.Warning);
         }
 
         /// <summary>
-        /// Handles the Load event of the Form1 control.
+        /// Handles the Load event of the frmMain control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             AutoSplashScreen.SetStatus(Resources.StartingProgramSettings);
             Control.CheckForIllegalCrossThreadCalls = false;
