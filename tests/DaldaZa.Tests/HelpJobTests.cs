@@ -15,7 +15,7 @@ using Xunit;
 
 namespace DaldaZa.Tests
 {
-    /// <summary>The Help menu's jobs (J30-J34), run through the main window's own handlers.</summary>
+    /// <summary>The Help menu's jobs, run through the main window's own handlers.</summary>
     public class HelpJobTests
     {
         private const string Promotion = "<Promotions><Promotion Edition=\"0\"><GoogleMaps>25%</GoogleMaps>"

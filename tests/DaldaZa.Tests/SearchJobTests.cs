@@ -15,7 +15,7 @@ using Xunit;
 namespace DaldaZa.Tests
 {
     /// <summary>
-    /// The search jobs (J3-J11), each run from the main window against the map services stand-in on a free port.
+    /// The search jobs, each run from the main window against the map services stand-in on a free port.
     /// </summary>
     public class SearchJobTests
     {

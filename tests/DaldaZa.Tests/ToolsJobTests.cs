@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DaldaZa.Tests
 {
-    /// <summary>The Tools menu and grid jobs (J20-J29) on rows loaded from a small profile.</summary>
+    /// <summary>The Tools menu and grid jobs on rows loaded from a small profile.</summary>
     public class ToolsJobTests
     {
         // Company, Address, City, E-mail; rows 0 and 2 share the e-mail, rows 1 and 4 have no city.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DaldaZa.Tests
 {
-    /// <summary>The public calls of the helper classes that nothing in the program calls (J35).</summary>
+    /// <summary>The public calls of the helper classes that nothing in the program calls.</summary>
     public class UnusedHelperCallTests
     {
         [Fact]
