@@ -249,6 +249,16 @@ namespace DaldaZa.Tests
                     Click(form, "iToolsLoadLayout_ItemClick", "iToolsLoadLayout");
                     Assert.False(url.Visible);
 
+                    // Loaded again with a cell far right current, so the grid is scrolled there: the grid keeps its rows and columns.
+                    DataGridView grid = MainWindow.Field<DataGridView>(form, "gridControlEmailList");
+                    int columns = grid.ColumnCount;
+                    grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index, 2];
+                    MainWindow.Pump(100);
+                    Click(form, "iToolsLoadLayout_ItemClick", "iToolsLoadLayout");
+                    Assert.Equal(columns, grid.ColumnCount);
+                    Assert.Equal(5, grid.RowCount);
+                    Assert.False(url.Visible);
+
                     MainWindow.Call(form, "SaveSettingBeforeExit");
                     using (frmMain next = MainWindow.Open())
                     {

@@ -93,6 +93,18 @@ namespace DevExpress.XtraGrid
             get { return mainView as GridView; }
         }
 
+        /// <summary>
+        /// Takes all columns out. Mono's DataGridView keeps the first column it shows through that and fails on it
+        /// while fewer columns are back, so the grid first scrolls back to its first column (Mono reads the scroll
+        /// bar's place again on a resize).
+        /// </summary>
+        internal void ClearColumns()
+        {
+            HorizontalScrollBar.Value = 0;
+            OnResize(EventArgs.Empty);
+            Columns.Clear();
+        }
+
         /// <summary>Finds the bound list on binding, so worker threads have it before the UI thread first reads it.</summary>
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {

@@ -425,7 +425,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 return result != 0 ? result : Columns.IndexOf(a).CompareTo(Columns.IndexOf(b));
             });
-            gridControl.Columns.Clear();
+            gridControl.ClearColumns();
             for (int i = 0; i < order.Count; i++)
             {
                 gridControl.Columns.Add(order[i].Column);
